@@ -542,7 +542,7 @@ namespace TalraVik
             if (currentCulture == "zh")
             {
                 // Any culture other than "zh" uses the English option dialog.
-                ImporterFormOPTION ImportFormOPTION = new ImporterFormOPTION();
+                ImporterFormUSEOPTION ImportFormOPTION = new ImporterFormUSEOPTION();
                 if (ImportFormOPTION.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = ImportFormOPTION.ShowMethod;
@@ -554,7 +554,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN ImportFormOPTION_EN = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN ImportFormOPTION_EN = new ImporterFormUSEOPTION_EN();
                 if (ImportFormOPTION_EN.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = ImportFormOPTION_EN.ShowMethod;
@@ -583,7 +583,7 @@ namespace TalraVik
 
             if (currentCulture == "zh")
             {
-                ImporterFormOPTION ImportFormOPTION = new ImporterFormOPTION();
+                ImporterFormUSEOPTION ImportFormOPTION = new ImporterFormUSEOPTION();
                 if (ImportFormOPTION.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = ImportFormOPTION.ShowMethod;
@@ -595,7 +595,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN ImportFormOPTION_EN = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN ImportFormOPTION_EN = new ImporterFormUSEOPTION_EN();
                 if (ImportFormOPTION_EN.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = ImportFormOPTION_EN.ShowMethod;
@@ -637,7 +637,7 @@ namespace TalraVik
 
             if (currentCulture == "zh")
             {
-                ImporterFormOPTION ImportFormOPTION = new ImporterFormOPTION();
+                ImporterFormUSEOPTION ImportFormOPTION = new ImporterFormUSEOPTION();
                 if (ImportFormOPTION.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = ImportFormOPTION.ShowMethod;
@@ -649,7 +649,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN ImportFormOPTION_EN = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN ImportFormOPTION_EN = new ImporterFormUSEOPTION_EN();
                 if (ImportFormOPTION_EN.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = ImportFormOPTION_EN.ShowMethod;

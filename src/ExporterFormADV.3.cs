@@ -1110,14 +1110,6 @@ namespace TalraVik
 			return SQL;
 		}
 
-		/// <summary>
-		/// Doubles each single quote so the keyword stays inside its SQL string literal, e.g.
-		/// O'Neil becomes O''Neil. A null value becomes an empty string.
-		/// </summary>
-		private static string EscapeSql(string value)
-		{
-			return value == null ? "" : value.Replace("'", "''");
-		}
 
 	}
 }

@@ -675,7 +675,7 @@ namespace TalraVik
             // Any culture other than "zh" gets the English options dialog.
             if (_CurrentCulture == "zh")
             {
-                ImporterFormOPTION option = new ImporterFormOPTION();
+                ImporterFormUSEOPTION option = new ImporterFormUSEOPTION();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -689,7 +689,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN option = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN option = new ImporterFormUSEOPTION_EN();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -721,7 +721,7 @@ namespace TalraVik
 
             if (_CurrentCulture == "zh")
             {
-                ImporterFormOPTION option = new ImporterFormOPTION();
+                ImporterFormUSEOPTION option = new ImporterFormUSEOPTION();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -733,7 +733,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN option = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN option = new ImporterFormUSEOPTION_EN();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -781,7 +781,7 @@ namespace TalraVik
 
             if (_CurrentCulture == "zh")
             {
-                ImporterFormOPTION option = new ImporterFormOPTION();
+                ImporterFormUSEOPTION option = new ImporterFormUSEOPTION();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -793,7 +793,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN option = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN option = new ImporterFormUSEOPTION_EN();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;

@@ -434,7 +434,7 @@ namespace TalraVik
             // Any culture other than "zh" gets the English option dialog.
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION fParameter = new ImporterFormOPTION();
+                ImporterFormUSEOPTION fParameter = new ImporterFormUSEOPTION();
                 if (fParameter.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = fParameter.ShowMethod;
@@ -449,7 +449,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN fParameter = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN fParameter = new ImporterFormUSEOPTION_EN();
                 if (fParameter.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = fParameter.ShowMethod;
@@ -487,7 +487,7 @@ namespace TalraVik
 
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION fParameter = new ImporterFormOPTION();
+                ImporterFormUSEOPTION fParameter = new ImporterFormUSEOPTION();
                 if (fParameter.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = fParameter.ShowMethod;
@@ -501,7 +501,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN fParameter = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN fParameter = new ImporterFormUSEOPTION_EN();
                 if (fParameter.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = fParameter.ShowMethod;
@@ -550,7 +550,7 @@ namespace TalraVik
 
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION fParameter = new ImporterFormOPTION();
+                ImporterFormUSEOPTION fParameter = new ImporterFormUSEOPTION();
                 if (fParameter.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = fParameter.ShowMethod;
@@ -564,7 +564,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN fParameter = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN fParameter = new ImporterFormUSEOPTION_EN();
                 if (fParameter.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = fParameter.ShowMethod;

@@ -624,7 +624,7 @@ namespace TalraVik
             string lstrCurrentCulture = ((MainForm)(this.MdiParent)).CurrentCulture;
             if (lstrCurrentCulture == "zh")
             {
-                ImporterFormOPTION fId = new ImporterFormOPTION();
+                ImporterFormUSEOPTION fId = new ImporterFormUSEOPTION();
                 if (fId.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)(this.MdiParent)).ShowMethod = fId.ShowMethod;
@@ -636,7 +636,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN fId = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN fId = new ImporterFormUSEOPTION_EN();
                 if (fId.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)(this.MdiParent)).ShowMethod = fId.ShowMethod;
@@ -667,7 +667,7 @@ namespace TalraVik
             string lstrCurrentCulture = ((MainForm)(this.MdiParent)).CurrentCulture;
             if (lstrCurrentCulture == "zh")
             {
-                ImporterFormOPTION fId = new ImporterFormOPTION();
+                ImporterFormUSEOPTION fId = new ImporterFormUSEOPTION();
                 if (fId.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)(this.MdiParent)).ShowMethod = fId.ShowMethod;
@@ -679,7 +679,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN fId = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN fId = new ImporterFormUSEOPTION_EN();
                 if (fId.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)(this.MdiParent)).ShowMethod = fId.ShowMethod;
@@ -724,7 +724,7 @@ namespace TalraVik
             string lstrCurrentCulture = ((MainForm)(this.MdiParent)).CurrentCulture;
             if (lstrCurrentCulture == "zh")
             {
-                ImporterFormOPTION fId = new ImporterFormOPTION();
+                ImporterFormUSEOPTION fId = new ImporterFormUSEOPTION();
                 if (fId.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)(this.MdiParent)).ShowMethod = fId.ShowMethod;
@@ -736,7 +736,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN fId = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN fId = new ImporterFormUSEOPTION_EN();
                 if (fId.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)(this.MdiParent)).ShowMethod = fId.ShowMethod;

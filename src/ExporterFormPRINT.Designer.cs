@@ -326,6 +326,7 @@ namespace TalraVik
             this.toolStrip1.Size = new System.Drawing.Size(865, 34);
             this.toolStrip1.TabIndex = 8;
             this.toolStrip1.Text = "toolStrip1";
+            this.toolStrip1.DoubleClick += new System.EventHandler(this.toolStrip1_DoubleClick);
             // 
             // btn_Print
             // 

@@ -432,7 +432,7 @@ namespace TalraVik
             // Every culture other than "zh" gets the English option dialog.
             if (culture == "zh")
             {
-                ImporterFormOPTION ifo = new ImporterFormOPTION();
+                ImporterFormUSEOPTION ifo = new ImporterFormUSEOPTION();
                 if (ifo.ShowDialog() == DialogResult.OK)
                 {
                     ((TalraVik.MainForm)(MdiParent)).ShowMethod = ifo.ShowMethod;
@@ -444,7 +444,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN ifo = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN ifo = new ImporterFormUSEOPTION_EN();
                 if (ifo.ShowDialog() == DialogResult.OK)
                 {
                     ((TalraVik.MainForm)(MdiParent)).ShowMethod = ifo.ShowMethod;
@@ -477,7 +477,7 @@ namespace TalraVik
           
             if (culture == "zh")
             {
-                ImporterFormOPTION ifo = new ImporterFormOPTION();
+                ImporterFormUSEOPTION ifo = new ImporterFormUSEOPTION();
                 if (ifo.ShowDialog() == DialogResult.OK)
                 {
                     ((TalraVik.MainForm)(MdiParent)).ShowMethod = ifo.ShowMethod;
@@ -489,7 +489,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN ifo = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN ifo = new ImporterFormUSEOPTION_EN();
                 if (ifo.ShowDialog() == DialogResult.OK)
                 {
                     ((TalraVik.MainForm)(MdiParent)).ShowMethod = ifo.ShowMethod;
@@ -534,7 +534,7 @@ namespace TalraVik
        
             if (culture == "zh")
             {
-                ImporterFormOPTION ifo = new ImporterFormOPTION();
+                ImporterFormUSEOPTION ifo = new ImporterFormUSEOPTION();
                 if (ifo.ShowDialog() == DialogResult.OK)
                 {
                     ((TalraVik.MainForm)(MdiParent)).ShowMethod = ifo.ShowMethod;
@@ -546,7 +546,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN ifo = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN ifo = new ImporterFormUSEOPTION_EN();
                 if (ifo.ShowDialog() == DialogResult.OK)
                 {
                     ((TalraVik.MainForm)(MdiParent)).ShowMethod = ifo.ShowMethod;

@@ -477,7 +477,7 @@ namespace TalraVik
 
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION form = new ImporterFormOPTION();
+                ImporterFormUSEOPTION form = new ImporterFormUSEOPTION();
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = form.ShowMethod;
@@ -489,7 +489,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN form = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN form = new ImporterFormUSEOPTION_EN();
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = form.ShowMethod;
@@ -518,7 +518,7 @@ namespace TalraVik
             string i_CurrentCulture = ((MainForm)this.MdiParent).CurrentCulture;
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION form = new ImporterFormOPTION();
+                ImporterFormUSEOPTION form = new ImporterFormUSEOPTION();
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = form.ShowMethod;
@@ -530,7 +530,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN form = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN form = new ImporterFormUSEOPTION_EN();
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = form.ShowMethod;
@@ -572,7 +572,7 @@ namespace TalraVik
             string i_CurrentCulture = ((MainForm)this.MdiParent).CurrentCulture;
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION form = new ImporterFormOPTION();
+                ImporterFormUSEOPTION form = new ImporterFormUSEOPTION();
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = form.ShowMethod;
@@ -584,7 +584,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN form = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN form = new ImporterFormUSEOPTION_EN();
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = form.ShowMethod;

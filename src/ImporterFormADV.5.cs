@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.Data.OleDb;
-using TalraVik.reports;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 namespace TalraVik
@@ -597,7 +596,7 @@ namespace TalraVik
             string aCurrentCulture = ((MainForm)MdiParent).CurrentCulture;
             if (aCurrentCulture == "zh")
             {
-                ImporterFormOPTION report_option = new ImporterFormOPTION();
+                ImporterFormUSEOPTION report_option = new ImporterFormUSEOPTION();
                 if (report_option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = report_option.ShowMethod;
@@ -609,7 +608,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN report_option = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN report_option = new ImporterFormUSEOPTION_EN();
                 if (report_option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = report_option.ShowMethod;
@@ -634,7 +633,7 @@ namespace TalraVik
             string aCurrentCulture = ((MainForm)MdiParent).CurrentCulture;
             if (aCurrentCulture == "zh")
             {
-                ImporterFormOPTION report_option = new ImporterFormOPTION();
+                ImporterFormUSEOPTION report_option = new ImporterFormUSEOPTION();
                 if (report_option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = report_option.ShowMethod;
@@ -646,7 +645,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN report_option = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN report_option = new ImporterFormUSEOPTION_EN();
                 if (report_option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = report_option.ShowMethod;
@@ -691,7 +690,7 @@ namespace TalraVik
             string aCurrentCulture = ((MainForm)MdiParent).CurrentCulture;
             if (aCurrentCulture == "zh")
             {
-                ImporterFormOPTION report_option = new ImporterFormOPTION();
+                ImporterFormUSEOPTION report_option = new ImporterFormUSEOPTION();
                 if (report_option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = report_option.ShowMethod;
@@ -703,7 +702,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN report_option = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN report_option = new ImporterFormUSEOPTION_EN();
                 if (report_option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = report_option.ShowMethod;

@@ -384,6 +384,7 @@ namespace TalraVik
             this.toolStrip1.Size = new System.Drawing.Size(865, 34);
             this.toolStrip1.TabIndex = 8;
             this.toolStrip1.Text = "toolStrip1";
+            this.toolStrip1.DoubleClick += new System.EventHandler(this.toolStrip1_DoubleClick);
 
             // 
             // btn_Print
@@ -1292,8 +1293,8 @@ namespace TalraVik
             CurrentCulture = ((MainForm)this.MdiParent).CurrentCulture;
             if(CurrentCulture == "zh")
             {
-                ImporterFormOPTION optionform;
-                optionform = new ImporterFormOPTION();
+                ImporterFormUSEOPTION optionform;
+                optionform = new ImporterFormUSEOPTION();
                 if(optionform.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = optionform.ShowMethod;
@@ -1305,8 +1306,8 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN optionform;
-                optionform = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN optionform;
+                optionform = new ImporterFormUSEOPTION_EN();
                 if(optionform.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = optionform.ShowMethod;
@@ -1331,8 +1332,8 @@ namespace TalraVik
             CurrentCulture = ((MainForm)this.MdiParent).CurrentCulture;
             if(CurrentCulture == "zh")
             {
-                ImporterFormOPTION optionform;
-                optionform = new ImporterFormOPTION();
+                ImporterFormUSEOPTION optionform;
+                optionform = new ImporterFormUSEOPTION();
                 if(optionform.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = optionform.ShowMethod;
@@ -1344,8 +1345,8 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN optionform;
-                optionform = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN optionform;
+                optionform = new ImporterFormUSEOPTION_EN();
                 if(optionform.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = optionform.ShowMethod;
@@ -1383,8 +1384,8 @@ namespace TalraVik
             CurrentCulture = ((MainForm)this.MdiParent).CurrentCulture;
             if(CurrentCulture == "zh")
             {
-                ImporterFormOPTION optionform;
-                optionform = new ImporterFormOPTION();
+                ImporterFormUSEOPTION optionform;
+                optionform = new ImporterFormUSEOPTION();
                 if(optionform.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = optionform.ShowMethod;
@@ -1396,8 +1397,8 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN optionform;
-                optionform = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN optionform;
+                optionform = new ImporterFormUSEOPTION_EN();
                 if(optionform.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)this.MdiParent).ShowMethod = optionform.ShowMethod;

@@ -582,7 +582,7 @@ namespace TalraVik
             String i_CurrentCulture = ((MainForm)MdiParent).CurrentCulture;
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION option = new ImporterFormOPTION();
+                ImporterFormUSEOPTION option = new ImporterFormUSEOPTION();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -594,7 +594,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN option = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN option = new ImporterFormUSEOPTION_EN();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -620,7 +620,7 @@ namespace TalraVik
             String i_CurrentCulture = ((MainForm)MdiParent).CurrentCulture;
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION option = new ImporterFormOPTION();
+                ImporterFormUSEOPTION option = new ImporterFormUSEOPTION();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -632,7 +632,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN option = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN option = new ImporterFormUSEOPTION_EN();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -667,7 +667,7 @@ namespace TalraVik
             String i_CurrentCulture = ((MainForm)MdiParent).CurrentCulture;
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION option = new ImporterFormOPTION();
+                ImporterFormUSEOPTION option = new ImporterFormUSEOPTION();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;
@@ -679,7 +679,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN option = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN option = new ImporterFormUSEOPTION_EN();
                 if (option.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = option.ShowMethod;

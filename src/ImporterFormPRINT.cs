@@ -388,7 +388,7 @@ namespace TalraVik
             // Any culture other than "zh" gets the English option dialog.
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION ctOptionForm = new ImporterFormOPTION();
+                ImporterFormUSEOPTION ctOptionForm = new ImporterFormUSEOPTION();
                 if (ctOptionForm.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = ctOptionForm.ShowMethod;
@@ -400,7 +400,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN ctOptionForm = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN ctOptionForm = new ImporterFormUSEOPTION_EN();
                 if (ctOptionForm.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = ctOptionForm.ShowMethod;
@@ -430,7 +430,7 @@ namespace TalraVik
 
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION ctOptionForm = new ImporterFormOPTION();
+                ImporterFormUSEOPTION ctOptionForm = new ImporterFormUSEOPTION();
                 if (ctOptionForm.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = ctOptionForm.ShowMethod;
@@ -442,7 +442,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN ctOptionForm = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN ctOptionForm = new ImporterFormUSEOPTION_EN();
                 if (ctOptionForm.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = ctOptionForm.ShowMethod;
@@ -486,7 +486,7 @@ namespace TalraVik
 
             if (i_CurrentCulture == "zh")
             {
-                ImporterFormOPTION ctOptionForm = new ImporterFormOPTION();
+                ImporterFormUSEOPTION ctOptionForm = new ImporterFormUSEOPTION();
                 if (ctOptionForm.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = ctOptionForm.ShowMethod;
@@ -498,7 +498,7 @@ namespace TalraVik
             }
             else
             {
-                ImporterFormOPTION_EN ctOptionForm = new ImporterFormOPTION_EN();
+                ImporterFormUSEOPTION_EN ctOptionForm = new ImporterFormUSEOPTION_EN();
                 if (ctOptionForm.ShowDialog() == DialogResult.OK)
                 {
                     ((MainForm)MdiParent).ShowMethod = ctOptionForm.ShowMethod;

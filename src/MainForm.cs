@@ -70,14 +70,13 @@ namespace TalraVik {
         }
 
         /// <summary>
-        /// The reuse check and the new instance here both use ImporterFormUSE, the same Name and
-        /// type that ImporterUSearchItem_Click uses. Either menu item therefore activates one
-        /// shared window.
+        /// Opens the exporter's own user-list window, ExporterFormUSE, or brings it forward if it
+        /// is already open.
         /// </summary>
         private void ExporterUSearchItem_Click(object sender, EventArgs e) {
             int count = 0;
             foreach (Form frm in this.MdiChildren) {
-                if (frm.Name == "ImporterFormUSE") {
+                if (frm.Name == "ExporterFormUSE") {
                     frm.Show();
                     frm.Focus();
                     frm.WindowState = FormWindowState.Maximized;
@@ -88,7 +87,7 @@ namespace TalraVik {
                 LoadDataForm loadForm = new LoadDataForm();
                 loadForm.MdiParent = this;
                 loadForm.Show();
-                ImporterFormUSE NewForm = new ImporterFormUSE();
+                ExporterFormUSE NewForm = new ExporterFormUSE();
                 NewForm.MdiParent = this;
                 NewForm.Show();
                 NewForm.WindowState = FormWindowState.Maximized;

@@ -241,6 +241,7 @@ namespace TalraVik
 			this.URL_link.TabIndex = 80;
 			this.URL_link.TabStop = true;
 			this.URL_link.Text = "URL_link";
+			this.URL_link.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.URL_link_LinkClicked);
 			// 
 			// lbl_CompanyName
 			// 
@@ -260,6 +261,7 @@ namespace TalraVik
 			this.EMAIL_link.TabIndex = 79;
 			this.EMAIL_link.TabStop = true;
 			this.EMAIL_link.Text = "EMAIL_link";
+			this.EMAIL_link.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.EMAIL_link_LinkClicked);
 			// 
 			// lbl_CompanyEnName
 			// 
