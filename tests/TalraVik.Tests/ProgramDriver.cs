@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TalraVik.Tests
+{
+    /// <summary>
+    /// Drives the program as a user would: MainForm's menus, the MDI windows they open, their
+    /// controls by name, and modal dialogs answered from a timer.
+    /// </summary>
+    static class ProgramDriver
+    {
+        public static MainForm Start()
+        {
+            MainForm main = new MainForm();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        public static ToolStripMenuItem MenuItem(MainForm main, string name)
+        {
+            return MenuItems(main).Single(item => item.Name == name);
+        }
+
+        public static ToolStripMenuItem[] MenuItems(MainForm main)
+        {
+            return main.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
+                .SelectMany(top => new[] { top }.Concat(top.DropDownItems.OfType<ToolStripMenuItem>()))
+                .ToArray();
+        }
+
+        /// <summary>Clicks a menu item and returns the MDI child of that Name.</summary>
+        public static Form Open(MainForm main, string menuItem, string childName)
+        {
+            MenuItem(main, menuItem).PerformClick();
+            Application.DoEvents();
+            return Child(main, childName);
+        }
+
+        public static Form Child(MainForm main, string name)
+        {
+            return main.MdiChildren.Single(f => f.Name == name);
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static T Tool<T>(Control parent, string name) where T : ToolStripItem
+        {
+            foreach (ToolStrip strip in All<ToolStrip>(parent))
+            {
+                ToolStripItem[] found = strip.Items.Find(name, true);
+                if (found.Length > 0)
+                {
+                    return (T)found[0];
+                }
+            }
+            throw new ArgumentException(name);
+        }
+
+        public static T[] All<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All<T>(c))).OfType<T>().ToArray();
+        }
+
+        /// <summary>
+        /// Runs act, answering the first modal dialog that opens meanwhile with answer.
+        /// </summary>
+        public static void WithDialog(Action act, Action<Form> answer)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !before.Contains(f));
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+            act();
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}
