@@ -1,5 +1,7 @@
 namespace TalraVik {
     using System;
+    using System.Collections.Generic;
+    using System.Linq;
     using System.Windows.Forms;
 
     public partial class MainForm : Form {
@@ -9,6 +11,47 @@ namespace TalraVik {
         /// </summary>
         public MainForm() {
             InitializeComponent();
+            foreach (MdiClient client in this.Controls.OfType<MdiClient>()) {
+                client.ControlAdded += new ControlEventHandler(this.MdiClient_ControlAdded);
+            }
+        }
+
+        /// <summary>
+        /// Two things Mono's Windows Forms does otherwise than Windows, mended for each child
+        /// window. Its MDI window manager and a maximized child that sizes itself to its contents
+        /// (AutoSize) resize each other without end, so a child sizes itself only while it is not
+        /// maximized. Its DataGridView matches its columns to the data's fields only when the grid
+        /// itself is bound, not when its BindingSource gets new data or a column's DataPropertyName
+        /// changes, so each grid is bound again at those times.
+        /// </summary>
+        private void MdiClient_ControlAdded(object sender, ControlEventArgs e) {
+            Form child = (Form)e.Control;
+            bool autoSize = child.AutoSize;
+            child.Resize += delegate { child.AutoSize = autoSize && child.WindowState != FormWindowState.Maximized; };
+            foreach (DataGridView grid in Grids(e.Control)) {
+                DataGridView bound = grid;
+                BindingSource source = grid.DataSource as BindingSource;
+                if (source == null) {
+                    continue;
+                }
+                EventHandler rebind = delegate {
+                    bound.DataSource = null;
+                    bound.DataSource = source;
+                };
+                source.DataSourceChanged += rebind;
+                grid.ColumnDataPropertyNameChanged += delegate { rebind(null, EventArgs.Empty); };
+            }
+        }
+
+        private static IEnumerable<DataGridView> Grids(Control parent) {
+            foreach (Control child in parent.Controls) {
+                if (child is DataGridView) {
+                    yield return (DataGridView)child;
+                }
+                foreach (DataGridView grid in Grids(child)) {
+                    yield return grid;
+                }
+            }
         }
 
         // ===== 出口商選單事件 =====

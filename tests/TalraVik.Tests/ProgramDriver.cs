@@ -69,6 +69,13 @@ namespace TalraVik.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All<T>(c))).OfType<T>().ToArray();
         }
 
+        /// <summary>The values of one column in the grid's data rows, as text.</summary>
+        public static string[] Column(DataGridView grid, string columnName)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow)
+                .Select(row => Convert.ToString(row.Cells[columnName].Value)).ToArray();
+        }
+
         /// <summary>
         /// Runs act, answering the first modal dialog that opens meanwhile with answer.
         /// </summary>
