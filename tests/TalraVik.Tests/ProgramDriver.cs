@@ -69,6 +69,22 @@ namespace TalraVik.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All<T>(c))).OfType<T>().ToArray();
         }
 
+        /// <summary>Clicks a grid cell as the mouse does: it becomes current, then CellClick.</summary>
+        public static void ClickCell(DataGridView grid, int column, int row)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns[column].Visible ? column : 1];
+            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+            Application.DoEvents();
+        }
+
+        /// <summary>How many filled stars the rating image shows (0 for the empty image).</summary>
+        public static int Stars(PictureBox picture)
+        {
+            System.Drawing.Bitmap image = (System.Drawing.Bitmap)picture.Image;
+            return new[] { 8, 24, 40, 56 }.Count(x => x < image.Width && image.GetPixel(x, 8).A == 255);
+        }
+
         /// <summary>The values of one column in the grid's data rows, as text.</summary>
         public static string[] Column(DataGridView grid, string columnName)
         {

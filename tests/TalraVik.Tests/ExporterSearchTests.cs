@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+using Xunit;
+using static TalraVik.Tests.ProgramDriver;
+
+namespace TalraVik.Tests
+{
+    public class ExporterSearchTests
+    {
+        [Fact]
+        public void QuickSearchListsMatchingExportersAndShowsTheClickedCompany()
+        {
+            MainForm main = Start();
+            try
+            {
+                Form form = Open(main, "ExporterQSearchItem", "ExporterForm");
+                DataGridView gv = Find<DataGridView>(form, "gv");
+
+                Find<ComboBox>(form, "ddlist_Hscode").SelectedValue = "84";
+                Find<ComboBox>(form, "ddlist1").SelectedIndex = 1;
+                Tool<ToolStripTextBox>(form, "txt_KeyWord").Text = "machinery";
+                Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+                Assert.Equal(new[] { "Formosa Machinery Co., Ltd.", "Central Machinery Works Ltd." }, Column(gv, "Column2"));
+
+                ClickCell(gv, 2, 1);
+                Assert.Equal("23514402", Find<Label>(form, "UCode_lbl").Text);
+                Assert.Equal("Lin Chih-Ming", Find<Label>(form, "Executive_lbl").Text);
+                Assert.Equal("(R87)", Find<Label>(form, "lbl_R5000").Text);
+                Assert.Equal(3, Stars(Find<PictureBox>(form, "pictureBox1")));
+                Assert.Equal(new[] { "845811", "850440" }, Column(Find<DataGridView>(form, "gv_product"), "Column10"));
+                Assert.Equal(new[] { "23514402" }, main.exporterhistorylist.ToArray());
+
+                Tool<ToolStripTextBox>(form, "txt_KeyWord").Text = "";
+                Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+                Assert.Equal(new[] { "22099131", "23514402", "28527036" }, Column(gv, "Column6"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
