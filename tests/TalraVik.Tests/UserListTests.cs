@@ -1,0 +1,133 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static TalraVik.Tests.ProgramDriver;
+
+namespace TalraVik.Tests
+{
+    /// <summary>The user-list (GENERAL) search windows of both menus and their report window.</summary>
+    public class UserListTests
+    {
+        private static string[] Ids(Form form)
+        {
+            return Column(Find<DataGridView>(form, "gv"), "Column6");
+        }
+
+        private static string[] Search(Form form, int field, string keyword)
+        {
+            Find<ComboBox>(form, "ddlist1").SelectedIndex = field;
+            Tool<ToolStripTextBox>(form, "txt_KeyWord").Text = keyword;
+            Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+            return Ids(form);
+        }
+
+        /// <summary>Clicks a print button, answers the option dialog with format and returns the new report window.</summary>
+        private static Form Print(MainForm main, Form form, string button, string format)
+        {
+            Form[] before = main.MdiChildren;
+            WithDialog(() => Tool<ToolStripButton>(form, button).PerformClick(), d =>
+            {
+                Find<RadioButton>(d, "rd_" + format).Checked = true;
+                Find<Button>(d, "btn_OK").PerformClick();
+            });
+            Application.DoEvents();
+            return main.MdiChildren.Except(before).Single();
+        }
+
+        private static string[] ReportIds(Form report)
+        {
+            return Column(Find<DataGridView>(report, "rowsGrid"), "ID");
+        }
+
+        [Theory]
+        [InlineData("ImporterUSearchItem", "ImporterFormUSE")]
+        [InlineData("ExporterUSearchItem", "ExporterFormUSE")]
+        public void KeywordFieldChoiceSearchesAllOrTelOrFaxOrNames(string menuItem, string formName)
+        {
+            // A TEL, a FAX, a Chinese name and an English name that each occur in no other field.
+            string[] keywords = { "-7000", "0019", "公會", "Thames" };
+            string[][] expected =
+            {
+                new[] { "7", "4", "1,2", "4" },
+                new[] { "7", "", "", "" },
+                new[] { "", "4", "", "" },
+                new[] { "", "", "1,2", "4" },
+            };
+            MainForm main = Start();
+            try
+            {
+                Form form = Open(main, menuItem, formName);
+                for (int field = 0; field < 4; field++)
+                {
+                    Assert.Equal(expected[field], keywords.Select(k => string.Join(",", Search(form, field, k))).ToArray());
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Theory]
+        [InlineData("ImporterUSearchItem", "ImporterFormUSE")]
+        [InlineData("ExporterUSearchItem", "ExporterFormUSE")]
+        public void CategoryAndRegionIndexZeroFilterNothing(string menuItem, string formName)
+        {
+            MainForm main = Start();
+            try
+            {
+                Form form = Open(main, menuItem, formName);
+                Find<ComboBox>(form, "ddlist_CODELIST").SelectedIndex = 2;
+                Find<ComboBox>(form, "ddlist_REGION").SelectedIndex = 1;
+                Assert.Equal(new[] { "5" }, Ids(form));
+                Find<ComboBox>(form, "ddlist_CODELIST").SelectedIndex = 0;
+                Assert.Equal(new[] { "1", "2", "5" }, Ids(form));
+                Find<ComboBox>(form, "ddlist_REGION").SelectedIndex = 0;
+                Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7" }, Ids(form));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Theory]
+        [InlineData("ExporterUSearchItem", "ExporterFormUSE", "BASIC", "ChineseItem", "CHT_PrintDataSet.rpt")]
+        [InlineData("ExporterUSearchItem", "ExporterFormUSE", "LABEL", "EnglishItem", "PrintNameAddress(2X7).rpt")]
+        [InlineData("ImporterUSearchItem", "ImporterFormUSE", "LABEL", "ChineseItem", "CHT_PrintNameAddress(2X7).rpt")]
+        [InlineData("ImporterUSearchItem", "ImporterFormUSE", "BASIC", "EnglishItem", "PrintDataSet.rpt")]
+        public void PrintingTheCurrentRowUsesTheLayoutOfFormatAndLanguage(string menuItem, string formName, string format, string language, string layout)
+        {
+            MainForm main = Start();
+            try
+            {
+                MenuItem(main, language).PerformClick();
+                Form form = Open(main, menuItem, formName);
+                Find<DataGridView>(form, "gv").CurrentCell = Find<DataGridView>(form, "gv").Rows[2].Cells[1];
+                Form report = Print(main, form, "btn_Print", format);
+                Assert.Equal(layout, Find<Label>(report, "layoutLabel").Text);
+                Assert.Equal(new[] { "3" }, ReportIds(report));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PrintingSelectedWithNothingTickedPrintsNoRows()
+        {
+            MainForm main = Start();
+            try
+            {
+                Form form = Open(main, "ImporterUSearchItem", "ImporterFormUSE");
+                Form report = Print(main, form, "btn_PrintSelected", "BASIC");
+                Assert.Empty(ReportIds(report));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
