@@ -21,6 +21,8 @@ namespace TalraVik
 		/// </summary>
 		public string ActionString = "";
 		public string ActionSql = "";
+		/// <summary>The values of the "?" placeholders in ActionSql, in order.</summary>
+		public System.Collections.ArrayList ActionSqlParameters = new System.Collections.ArrayList();
 
 		public ImporterFormUSEREPORTER()
 		{
@@ -75,6 +77,10 @@ namespace TalraVik
 			else
 			{
 				adapter = new OleDbDataAdapter(this.ActionSql, conn);
+				foreach (object value in this.ActionSqlParameters)
+				{
+					adapter.SelectCommand.Parameters.AddWithValue("?", value);
+				}
 			}
 			DataSet dataSet = new DataSet();
 			adapter.Fill(dataSet, "GENERAL");
@@ -83,6 +89,7 @@ namespace TalraVik
 			dataSet.Dispose();
 			mainForm.usefullist.Clear();
 			this.ActionSql = "";
+			this.ActionSqlParameters.Clear();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -39,6 +39,66 @@ namespace TalraVik.Tests
             return Column(Find<DataGridView>(report, "rowsGrid"), "ID");
         }
 
+        [Fact]
+        public void ImporterUserListNarrowsByTelCategoryAndRegionAndPrintsTickedAndAllRows()
+        {
+            MainForm main = Start();
+            try
+            {
+                Form form = Open(main, "ImporterUSearchItem", "ImporterFormUSE");
+                Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7" }, Ids(form));
+
+                Assert.Equal(new[] { "1", "3", "5", "6", "7" }, Search(form, 1, "5"));
+                Find<ComboBox>(form, "ddlist_CODELIST").SelectedIndex = 2;
+                Assert.Equal(new[] { "3", "5" }, Ids(form));
+
+                ClickCell(Find<DataGridView>(form, "gv"), 0, 1);
+                Form report = Print(main, form, "btn_PrintSelected", "BASIC");
+                Assert.Equal("ImporterFormUSEREPORTER", report.Name);
+                Assert.Equal(new[] { "5" }, ReportIds(report));
+                report.Dispose();
+
+                Find<ComboBox>(form, "ddlist_REGION").SelectedIndex = 2;
+                Assert.Equal(new[] { "3" }, Ids(form));
+                report = Print(main, form, "btn_PrintAll", "BASIC");
+                Assert.Equal(new[] { "3" }, ReportIds(report));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ExporterUserListNarrowsByAllFieldsCategoryAndRegionAndPrintsTickedAndAllRows()
+        {
+            MainForm main = Start();
+            try
+            {
+                Form form = Open(main, "ExporterUSearchItem", "ExporterFormUSE");
+                Assert.Equal(new[] { "1", "2", "4", "5", "6", "7" }, Search(form, 0, "01"));
+
+                DataGridView gv = Find<DataGridView>(form, "gv");
+                ClickCell(gv, 0, 1);
+                ClickCell(gv, 0, 4);
+                Form report = Print(main, form, "btn_PrintSelected", "LABEL");
+                Assert.Equal("ExporterFormUSEREPORTER", report.Name);
+                Assert.Equal(new[] { "2", "6" }, ReportIds(report));
+                report.Dispose();
+
+                Find<ComboBox>(form, "ddlist_CODELIST").SelectedIndex = 2;
+                Assert.Equal(new[] { "4", "5" }, Ids(form));
+                Find<ComboBox>(form, "ddlist_REGION").SelectedIndex = 1;
+                Assert.Equal(new[] { "5" }, Ids(form));
+                report = Print(main, form, "btn_PrintAll", "LABEL");
+                Assert.Equal(new[] { "5" }, ReportIds(report));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         [Theory]
         [InlineData("ImporterUSearchItem", "ImporterFormUSE")]
         [InlineData("ExporterUSearchItem", "ExporterFormUSE")]
