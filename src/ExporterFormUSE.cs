@@ -122,34 +122,9 @@ namespace TalraVik
         {
             if (conn.State == ConnectionState.Closed)
             { conn.Open(); }
-            int likeCount;
-            OleDbDataAdapter sda = new OleDbDataAdapter(GENERAL_Sql(out likeCount), conn);
-            // OleDb binds "?" placeholders by position, not by name, so the loop must add exactly
-            // one value per "?" in the clause GENERAL_Sql chose; likeCount carries that count. All
-            // of them get the same pattern, e.g. keyword "12" gives "%12%" for TEL, FAX, ENNAME and
-            // CNNAME.
-            for (int i = 0; i < likeCount; i++)
-            {
-                sda.SelectCommand.Parameters.AddWithValue("?", "%" + txt_KeyWord.Text.Trim() + "%");
-            }
-            DataSet ds = new DataSet();
-            sda.Fill(ds, "GENERAL");
-            // Back to the first row first: Mono's grid moves to the old position before the
-            // position is fitted to a shorter list, and throws when it lies past the new end.
-            bindingSource1.Position = 0;
-            bindingSource1.DataSource = ds.Tables["GENERAL"];
-            ds.Dispose();
-        }
-
-        /// <summary>
-        /// The grid's query for the current filters and keyword, with likeCount "?" placeholders
-        /// that each take "%keyword%". Print All hands the same query to the report, so it prints
-        /// the rows the grid lists.
-        /// </summary>
-        private string GENERAL_Sql(out int likeCount)
-        {
             string strSql = "Select * FROM [GENERAL] WHERE 1=1 ";
-            likeCount = 0;
+            string strLike = "%" + txt_KeyWord.Text.Trim() + "%";
+            int likeCount = 0;
 
             // Index 0 is the "ALL" row inserted by CODELIST_DataBind, so it adds no filter and its
             // ID 0 never reaches the query. The Items.Count check covers a list that has not been
@@ -195,7 +170,23 @@ namespace TalraVik
                     likeCount = 2;
                 }
             }
-            return strSql;
+
+            OleDbDataAdapter sda = new OleDbDataAdapter(strSql, conn);
+            // OleDb binds "?" placeholders by position, not by name, so the loop must add exactly
+            // one value per "?" in the clause chosen above; likeCount carries that count. All of
+            // them get the same pattern, e.g. keyword "12" gives "%12%" for TEL, FAX, ENNAME and
+            // CNNAME.
+            for (int i = 0; i < likeCount; i++)
+            {
+                sda.SelectCommand.Parameters.AddWithValue("?", strLike);
+            }
+            DataSet ds = new DataSet();
+            sda.Fill(ds, "GENERAL");
+            // Back to the first row first: Mono's grid moves to the old position before the
+            // position is fitted to a shorter list, and throws when it lies past the new end.
+            bindingSource1.Position = 0;
+            bindingSource1.DataSource = ds.Tables["GENERAL"];
+            ds.Dispose();
         }
 
         //根據不同的語系文化加入字串
@@ -608,15 +599,31 @@ namespace TalraVik
             ((MainForm)MdiParent).exportercommonlist.Clear();
             ExporterFormUSEREPORTER frm = new ExporterFormUSEREPORTER();
              
-            // The grid's query, the keyword in the field ddlist1 selects, with its parameters.
-            int likeCount;
+            // The filter is rebuilt as SQL text because the report window takes it as ActionSql.
+            // The keyword here matches only ENNAME and CNNAME, whatever ddlist1 shows, so with TEL
+            // or FAX chosen the printout can differ from the grid.
+            string strSql = "Select * FROM [GENERAL] WHERE 1=1 ";
+
+            if (ddlist_CODELIST.Items.Count != 0 && ddlist_CODELIST.SelectedIndex != 0)
+            {
+                strSql += " AND [CLASS] = " + ddlist_CODELIST.SelectedValue + " ";
+            }
+
+            if (ddlist_REGION.Items.Count != 0 && ddlist_REGION.SelectedIndex != 0)
+            {
+                strSql += " AND [AREA] = " + ddlist_REGION.SelectedValue + " ";
+            }
+            // Single quotes are doubled so a keyword such as O'Brien stays inside the quoted
+            // literal below.
+            string strKeyWord = txt_KeyWord.Text.Trim().Replace("'", "''");
+            if (strKeyWord != "")
+            {
+                strSql += " AND ( [ENNAME] LIKE '%" + strKeyWord
+                    + "%' OR [CNNAME] LIKE '%" + strKeyWord + "%')";
+            }
             frm.MdiParent = this.MdiParent;
             frm.ActionString = "B";
-            frm.ActionSql = GENERAL_Sql(out likeCount);
-            for (int i = 0; i < likeCount; i++)
-            {
-                frm.ActionSqlParameters.Add("%" + txt_KeyWord.Text.Trim() + "%");
-            }
+            frm.ActionSql = strSql;
             frm.Show();
         }
         //======= DATAGRID EVENT END ========

@@ -769,30 +769,11 @@ namespace TalraVik
         }
         private void GENERAL_DataBind(OleDbConnection conn)
         {
+            #region init sql
             if (conn.State == ConnectionState.Closed)
             {
                 conn.Open();
             }
-            OleDbDataAdapter adapter = new OleDbDataAdapter(GENERAL_Sql(), conn);
-            System.Data.DataSet ds = new System.Data.DataSet();
-            adapter.Fill(ds, "GENERAL");
-            // Back to the first row first: Mono's grid moves to the old position before the
-            // position is fitted to a shorter list, and throws when it lies past the new end.
-            bindingSource1.Position = 0;
-            // bindingSource1 feeds the grid, the navigator bar and the detail labels, so replacing
-            // its DataSource refreshes all three.
-            bindingSource1.DataSource = ds.Tables["GENERAL"];
-
-            ds.Dispose();
-        }
-
-        /// <summary>
-        /// The grid's query for the current filters and keyword; Print All hands the same query to
-        /// the report, so it prints the rows the grid lists.
-        /// </summary>
-        private string GENERAL_Sql()
-        {
-            #region init sql
             // "1=1" lets every optional filter below start with AND.
             string sqlstring = "Select * FROM [GENERAL] WHERE 1=1 ";
             // The list is empty until the combo box is bound, and index 0 is the "ALL" row. In
@@ -838,7 +819,18 @@ namespace TalraVik
             {
             }
             #endregion
-            return sqlstring;
+
+            OleDbDataAdapter adapter = new OleDbDataAdapter(sqlstring, conn);
+            System.Data.DataSet ds = new System.Data.DataSet();
+            adapter.Fill(ds, "GENERAL");
+            // Back to the first row first: Mono's grid moves to the old position before the
+            // position is fitted to a shorter list, and throws when it lies past the new end.
+            bindingSource1.Position = 0;
+            // bindingSource1 feeds the grid, the navigator bar and the detail labels, so replacing
+            // its DataSource refreshes all three.
+            bindingSource1.DataSource = ds.Tables["GENERAL"];
+
+            ds.Dispose();
         }
 
         /// <summary>
@@ -1169,9 +1161,23 @@ namespace TalraVik
 
 
             ImporterFormUSEREPORTER reportfrom = new ImporterFormUSEREPORTER();
-            // The grid's category, region and keyword filters, the keyword in the field ddlist1
-            // selects.
-            string sqlstring = GENERAL_Sql();
+            // Rebuilds the grid's category and region filters for the report. The keyword clause
+            // here always tests the two name columns, whatever field ddlist1 selects.
+            string sqlstring = "Select * FROM [GENERAL] WHERE 1=1 ";
+            if (ddlist_CODELIST.Items.Count != 0 && ddlist_CODELIST.SelectedIndex != 0)
+            {
+                sqlstring += " AND [CLASS] = " + ddlist_CODELIST.SelectedValue + " ";
+            }
+            if (ddlist_REGION.Items.Count != 0 && ddlist_REGION.SelectedIndex != 0)
+            {
+                sqlstring += " AND [AREA] = " + ddlist_REGION.SelectedValue + " ";
+            }
+            if (txt_KeyWord.Text.Trim() != "")
+            {
+                string keyword = txt_KeyWord.Text.Trim().Replace("'", "''");
+                sqlstring += " AND ( [ENNAME] LIKE '%" + keyword + "%' " +
+                            "OR [CNNAME] LIKE '%" + keyword + "%')";
+            }
             reportfrom.MdiParent = this.MdiParent;
             // "B" sends the report a SQL string, while "A" in the other print handlers sends a
             // list of IDs held on MainForm.

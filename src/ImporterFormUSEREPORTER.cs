@@ -21,8 +21,6 @@ namespace TalraVik
 		/// </summary>
 		public string ActionString = "";
 		public string ActionSql = "";
-		/// <summary>The values of the "?" placeholders in ActionSql, in order.</summary>
-		public System.Collections.ArrayList ActionSqlParameters = new System.Collections.ArrayList();
 
 		public ImporterFormUSEREPORTER()
 		{
@@ -77,10 +75,6 @@ namespace TalraVik
 			else
 			{
 				adapter = new OleDbDataAdapter(this.ActionSql, conn);
-				foreach (object value in this.ActionSqlParameters)
-				{
-					adapter.SelectCommand.Parameters.AddWithValue("?", value);
-				}
 			}
 			DataSet dataSet = new DataSet();
 			adapter.Fill(dataSet, "GENERAL");
@@ -89,7 +83,6 @@ namespace TalraVik
 			dataSet.Dispose();
 			mainForm.usefullist.Clear();
 			this.ActionSql = "";
-			this.ActionSqlParameters.Clear();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -60,6 +60,7 @@ namespace TalraVik.Tests
 
                 Find<ComboBox>(form, "ddlist_REGION").SelectedIndex = 2;
                 Assert.Equal(new[] { "3" }, Ids(form));
+                Assert.Equal(new[] { "3" }, Search(form, 3, "Rhine"));
                 report = Print(main, form, "btn_PrintAll", "BASIC");
                 Assert.Equal(new[] { "3" }, ReportIds(report));
             }
@@ -90,6 +91,7 @@ namespace TalraVik.Tests
                 Assert.Equal(new[] { "4", "5" }, Ids(form));
                 Find<ComboBox>(form, "ddlist_REGION").SelectedIndex = 1;
                 Assert.Equal(new[] { "5" }, Ids(form));
+                Assert.Equal(new[] { "5" }, Search(form, 3, "Nanyang"));
                 report = Print(main, form, "btn_PrintAll", "LABEL");
                 Assert.Equal(new[] { "5" }, ReportIds(report));
             }
