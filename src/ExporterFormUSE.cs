@@ -182,9 +182,6 @@ namespace TalraVik
             }
             DataSet ds = new DataSet();
             sda.Fill(ds, "GENERAL");
-            // Back to the first row first: Mono's grid moves to the old position before the
-            // position is fitted to a shorter list, and throws when it lies past the new end.
-            bindingSource1.Position = 0;
             bindingSource1.DataSource = ds.Tables["GENERAL"];
             ds.Dispose();
         }

@@ -823,9 +823,6 @@ namespace TalraVik
             OleDbDataAdapter adapter = new OleDbDataAdapter(sqlstring, conn);
             System.Data.DataSet ds = new System.Data.DataSet();
             adapter.Fill(ds, "GENERAL");
-            // Back to the first row first: Mono's grid moves to the old position before the
-            // position is fitted to a shorter list, and throws when it lies past the new end.
-            bindingSource1.Position = 0;
             // bindingSource1 feeds the grid, the navigator bar and the detail labels, so replacing
             // its DataSource refreshes all three.
             bindingSource1.DataSource = ds.Tables["GENERAL"];

@@ -17,7 +17,7 @@ namespace TalraVik {
         }
 
         /// <summary>
-        /// Two things Mono's Windows Forms does otherwise than Windows, mended for each child
+        /// Things Mono's Windows Forms does otherwise than Windows, mended for each child
         /// window. Its MDI window manager and a maximized child that sizes itself to its contents
         /// (AutoSize) resize each other without end, so a child sizes itself only while it is not
         /// maximized. Its DataGridView matches its columns to the data's fields only when the grid
@@ -40,8 +40,22 @@ namespace TalraVik {
                 };
                 source.DataSourceChanged += rebind;
                 grid.ColumnDataPropertyNameChanged += delegate { rebind(null, EventArgs.Empty); };
+                // When new, fewer rows come, Mono's CurrencyManager tells the grid and the labels
+                // before it fits its position to them, and they throw reading a row past the end;
+                // so the position (its protected listposition) is fitted first. Binding the grid
+                // again here puts the grid's own handler after this one.
+                CurrencyManager manager = source.CurrencyManager;
+                manager.ListChanged += delegate {
+                    if (manager.Position >= manager.Count) {
+                        ListPosition.SetValue(manager, manager.Count - 1);
+                    }
+                };
+                rebind(null, EventArgs.Empty);
             }
         }
+
+        private static readonly System.Reflection.FieldInfo ListPosition = typeof(CurrencyManager).GetField("listposition",
+            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         private static IEnumerable<DataGridView> Grids(Control parent) {
             foreach (Control child in parent.Controls) {
