@@ -38,5 +38,63 @@ namespace TalraVik.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void HsCodeSearchListsTheChapterCodesAndNarrowsToTheClickedCode()
+        {
+            MainForm main = Start();
+            try
+            {
+                Form form = Open(main, "ExporterHSearchItem", "ExporterFormHS");
+                DataGridView codes = Find<DataGridView>(form, "gv1");
+                DataGridView gv = Find<DataGridView>(form, "gv");
+
+                Find<ComboBox>(form, "ddlist_Hscode").SelectedValue = "84";
+                Assert.Equal(new[] { "845811", "847130", "848180" }, Column(codes, "dataGridViewTextBoxColumn1"));
+                Assert.Equal(new[] { "22099131", "23514402", "28527036" }, Column(gv, "Column6"));
+
+                ClickCell(codes, 1, 1);
+                Assert.Equal(new[] { "28527036" }, Column(gv, "Column6"));
+                Assert.Equal("Global Trading Corp.", Find<Label>(form, "CompanyEnName_lbl").Text);
+                Assert.Equal(new[] { "610910", "847130" }, Column(Find<DataGridView>(form, "gv_product"), "Column10"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AdvancedSearchAndsItsCriteriaRows()
+        {
+            MainForm main = Start();
+            try
+            {
+                Form form = Open(main, "ExporterASearchItem", "ExporterFormADV");
+                DataGridView gv = Find<DataGridView>(form, "gv");
+
+                Criterion(form, 1, 2, 1, "machinery");
+                Criterion(form, 2, 7, 2, "04");
+                Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+                Assert.Equal(new[] { "23514402" }, Column(gv, "Column6"));
+                Assert.Equal("Central Machinery Works Ltd.", Find<Label>(form, "CompanyEnName_lbl").Text);
+
+                Find<ComboBox>(form, "ddlistcondition2").SelectedIndex = 4;
+                Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+                Assert.Equal(new[] { "22099131" }, Column(gv, "Column6"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        /// <summary>Sets criteria row n of the advanced search: field, condition and keyword.</summary>
+        private static void Criterion(Form form, int n, int field, int condition, string keyword)
+        {
+            Find<ComboBox>(form, "ddlist" + n).SelectedIndex = field;
+            Find<ComboBox>(form, "ddlistcondition" + n).SelectedIndex = condition;
+            Find<TextBox>(form, "txt_KeyWord" + n).Text = keyword;
+        }
     }
 }
