@@ -77,11 +77,18 @@ namespace TalraVik.Tests
                 Criterion(form, 2, 7, 2, "04");
                 Tool<ToolStripButton>(form, "btn_Search").PerformClick();
                 Assert.Equal(new[] { "23514402" }, Column(gv, "Column6"));
-                Assert.Equal("Central Machinery Works Ltd.", Find<Label>(form, "CompanyEnName_lbl").Text);
 
                 Find<ComboBox>(form, "ddlistcondition2").SelectedIndex = 4;
                 Tool<ToolStripButton>(form, "btn_Search").PerformClick();
                 Assert.Equal(new[] { "22099131" }, Column(gv, "Column6"));
+
+                Find<ComboBox>(form, "ddlist1").SelectedIndex = 0;
+                Find<ComboBox>(form, "ddlist2").SelectedIndex = 0;
+                Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+                Assert.Equal(7, gv.Rows.Count);
+                ClickCell(gv, 2, 1);
+                Assert.Equal("Central Machinery Works Ltd.", Find<Label>(form, "CompanyEnName_lbl").Text);
+                Assert.Equal(new[] { "845811", "850440" }, Column(Find<DataGridView>(form, "gv_product"), "Column10"));
             }
             finally
             {

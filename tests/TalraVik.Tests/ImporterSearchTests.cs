@@ -76,9 +76,14 @@ namespace TalraVik.Tests
                 Criterion(form, 2, 5, 4, "Taipei");
                 Tool<ToolStripButton>(form, "btn_Search").PerformClick();
                 Assert.Equal(new[] { "33074581" }, Column(gv, "Column6"));
-                Assert.Equal("Everfaith Medical Supplies Co.", Find<Label>(form, "CompanyEnName_lbl").Text);
-                Assert.Equal("", Find<Label>(form, "lbl_R5000").Text);
-                Assert.Equal(0, Stars(Find<PictureBox>(form, "pictureBox1")));
+
+                Find<ComboBox>(form, "ddlist1").SelectedIndex = 0;
+                Find<ComboBox>(form, "ddlist2").SelectedIndex = 0;
+                Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+                Assert.Equal(6, gv.Rows.Count);
+                ClickCell(gv, 2, 1);
+                Assert.Equal("Asia Electronic Materials Co.", Find<Label>(form, "CompanyEnName_lbl").Text);
+                Assert.Equal(new[] { "854231", "850440" }, Column(Find<DataGridView>(form, "gv_product"), "Column10"));
             }
             finally
             {
