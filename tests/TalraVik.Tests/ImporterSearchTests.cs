@@ -90,13 +90,5 @@ namespace TalraVik.Tests
                 main.Dispose();
             }
         }
-
-        /// <summary>Sets criteria row n of the advanced search: field, condition and keyword.</summary>
-        private static void Criterion(Form form, int n, int field, int condition, string keyword)
-        {
-            Find<ComboBox>(form, "ddlist" + n).SelectedIndex = field;
-            Find<ComboBox>(form, "ddlistcondition" + n).SelectedIndex = condition;
-            Find<TextBox>(form, "txt_KeyWord" + n).Text = keyword;
-        }
     }
 }

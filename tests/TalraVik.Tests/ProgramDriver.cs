@@ -69,6 +69,22 @@ namespace TalraVik.Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All<T>(c))).OfType<T>().ToArray();
         }
 
+        /// <summary>Quick or user-list search: keyword field (ddlist1) and keyword, then Search.</summary>
+        public static void Search(Form form, int field, string keyword)
+        {
+            Find<ComboBox>(form, "ddlist1").SelectedIndex = field;
+            Tool<ToolStripTextBox>(form, "txt_KeyWord").Text = keyword;
+            Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+        }
+
+        /// <summary>Sets criteria row n of the advanced search: field, condition and keyword.</summary>
+        public static void Criterion(Form form, int n, int field, int condition, string keyword)
+        {
+            Find<ComboBox>(form, "ddlist" + n).SelectedIndex = field;
+            Find<ComboBox>(form, "ddlistcondition" + n).SelectedIndex = condition;
+            Find<TextBox>(form, "txt_KeyWord" + n).Text = keyword;
+        }
+
         /// <summary>Clicks a grid cell as the mouse does: it becomes current, then CellClick.</summary>
         public static void ClickCell(DataGridView grid, int column, int row)
         {

@@ -185,18 +185,14 @@ namespace TalraVik.Tests
         /// <summary>Quick or HS-code search: keyword field (ddlist1) and keyword, then Search.</summary>
         private static string Keyword(Form form, int field, string keyword)
         {
-            Find<ComboBox>(form, "ddlist1").SelectedIndex = field;
-            Tool<ToolStripTextBox>(form, "txt_KeyWord").Text = keyword;
-            Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+            Search(form, field, keyword);
             return Bans(form);
         }
 
         /// <summary>Advanced search with the first criteria row only, then Search.</summary>
         private static string Advanced(Form form, int field, int condition, string keyword)
         {
-            Find<ComboBox>(form, "ddlist1").SelectedIndex = field;
-            Find<ComboBox>(form, "ddlistcondition1").SelectedIndex = condition;
-            Find<TextBox>(form, "txt_KeyWord1").Text = keyword;
+            Criterion(form, 1, field, condition, keyword);
             Tool<ToolStripButton>(form, "btn_Search").PerformClick();
             return Bans(form);
         }

@@ -13,11 +13,9 @@ namespace TalraVik.Tests
             return Column(Find<DataGridView>(form, "gv"), "Column6");
         }
 
-        private static string[] Search(Form form, int field, string keyword)
+        private static string[] SearchIds(Form form, int field, string keyword)
         {
-            Find<ComboBox>(form, "ddlist1").SelectedIndex = field;
-            Tool<ToolStripTextBox>(form, "txt_KeyWord").Text = keyword;
-            Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+            Search(form, field, keyword);
             return Ids(form);
         }
 
@@ -48,7 +46,7 @@ namespace TalraVik.Tests
                 Form form = Open(main, "ImporterUSearchItem", "ImporterFormUSE");
                 Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7" }, Ids(form));
 
-                Assert.Equal(new[] { "1", "3", "5", "6", "7" }, Search(form, 1, "5"));
+                Assert.Equal(new[] { "1", "3", "5", "6", "7" }, SearchIds(form, 1, "5"));
                 Find<ComboBox>(form, "ddlist_CODELIST").SelectedIndex = 2;
                 Assert.Equal(new[] { "3", "5" }, Ids(form));
 
@@ -60,7 +58,7 @@ namespace TalraVik.Tests
 
                 Find<ComboBox>(form, "ddlist_REGION").SelectedIndex = 2;
                 Assert.Equal(new[] { "3" }, Ids(form));
-                Assert.Equal(new[] { "3" }, Search(form, 3, "Rhine"));
+                Assert.Equal(new[] { "3" }, SearchIds(form, 3, "Rhine"));
                 report = Print(main, form, "btn_PrintAll", "BASIC");
                 Assert.Equal(new[] { "3" }, ReportIds(report));
             }
@@ -77,7 +75,7 @@ namespace TalraVik.Tests
             try
             {
                 Form form = Open(main, "ExporterUSearchItem", "ExporterFormUSE");
-                Assert.Equal(new[] { "1", "2", "4", "5", "6", "7" }, Search(form, 0, "01"));
+                Assert.Equal(new[] { "1", "2", "4", "5", "6", "7" }, SearchIds(form, 0, "01"));
 
                 DataGridView gv = Find<DataGridView>(form, "gv");
                 ClickCell(gv, 0, 1);
@@ -91,7 +89,7 @@ namespace TalraVik.Tests
                 Assert.Equal(new[] { "4", "5" }, Ids(form));
                 Find<ComboBox>(form, "ddlist_REGION").SelectedIndex = 1;
                 Assert.Equal(new[] { "5" }, Ids(form));
-                Assert.Equal(new[] { "5" }, Search(form, 3, "Nanyang"));
+                Assert.Equal(new[] { "5" }, SearchIds(form, 3, "Nanyang"));
                 report = Print(main, form, "btn_PrintAll", "LABEL");
                 Assert.Equal(new[] { "5" }, ReportIds(report));
             }
@@ -121,7 +119,7 @@ namespace TalraVik.Tests
                 Form form = Open(main, menuItem, formName);
                 for (int field = 0; field < 4; field++)
                 {
-                    Assert.Equal(expected[field], keywords.Select(k => string.Join(",", Search(form, field, k))).ToArray());
+                    Assert.Equal(expected[field], keywords.Select(k => string.Join(",", SearchIds(form, field, k))).ToArray());
                 }
             }
             finally
