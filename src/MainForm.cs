@@ -28,7 +28,14 @@ namespace TalraVik {
             Form child = (Form)e.Control;
             bool autoSize = child.AutoSize;
             child.Resize += delegate { child.AutoSize = autoSize && child.WindowState != FormWindowState.Maximized; };
-            foreach (DataGridView grid in Grids(e.Control)) {
+            // Mono sizes a toolbar text box that sizes itself (AutoSize) to no width at all; it
+            // gets at least the width Windows gives it.
+            foreach (ToolStrip strip in Descendants<ToolStrip>(child)) {
+                foreach (ToolStripTextBox box in strip.Items.OfType<ToolStripTextBox>().Where(box => box.AutoSize)) {
+                    box.Control.MinimumSize = new System.Drawing.Size(100, 0);
+                }
+            }
+            foreach (DataGridView grid in Descendants<DataGridView>(child)) {
                 DataGridView bound = grid;
                 BindingSource source = grid.DataSource as BindingSource;
                 if (source == null) {
@@ -57,13 +64,13 @@ namespace TalraVik {
         private static readonly System.Reflection.FieldInfo ListPosition = typeof(CurrencyManager).GetField("listposition",
             System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
-        private static IEnumerable<DataGridView> Grids(Control parent) {
+        private static IEnumerable<T> Descendants<T>(Control parent) where T : Control {
             foreach (Control child in parent.Controls) {
-                if (child is DataGridView) {
-                    yield return (DataGridView)child;
+                if (child is T) {
+                    yield return (T)child;
                 }
-                foreach (DataGridView grid in Grids(child)) {
-                    yield return grid;
+                foreach (T descendant in Descendants<T>(child)) {
+                    yield return descendant;
                 }
             }
         }
