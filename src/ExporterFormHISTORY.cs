@@ -94,6 +94,9 @@ namespace TalraVik
             DataSet ds = new DataSet();
             da.Fill(ds, "Exporter");
             //
+            // Mono keeps the current row when the new list is shorter and then fails binding it
+            // (the details keep the old company), so the new rows start at the first one.
+            this.bindingSource1.Position = 0;
             this.bindingSource1.DataSource = ds.Tables["Exporter"];
             //
             ds.Dispose();
@@ -731,6 +734,8 @@ namespace TalraVik
                     ChangeUI(i_CurrentCulture);
                     //
                     ChangeBindData(i_CurrentCulture);
+                    // The details now show another company; its products, stars and rank follow it.
+                    Product_DataBind(myConnection);
                     //--
                     myConnection.Close();
                     myConnection.Dispose();

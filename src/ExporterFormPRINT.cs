@@ -86,6 +86,9 @@ namespace TalraVik
             OleDbDataAdapter da = new OleDbDataAdapter(strSQL, conn);   
             DataSet ds = new DataSet();   
             da.Fill(ds, "Exporter");   
+            // Mono keeps the current row when the new list is shorter and then fails binding it
+            // (the details keep the old company), so the new rows start at the first one.
+            bindingSource1.Position = 0;
             bindingSource1.DataSource = ds.Tables["Exporter"];   
             ds.Dispose();
         }
@@ -695,6 +698,8 @@ namespace TalraVik
                         string currentculture = ((TalraVik.MainForm)(MdiParent)).CurrentCulture;
                         ChangeUI(currentculture);
                         ChangeBindData(currentculture);   
+                        // The details now show another company; its products, stars and rank follow it.
+                        Product_DataBind(myconn);
                       
                         myconn.Close();
                         myconn.Dispose();

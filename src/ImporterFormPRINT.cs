@@ -79,6 +79,9 @@ namespace TalraVik
             OleDbDataAdapter dataAdapter = new OleDbDataAdapter(Sql_Content, conn);
             DataSet dataSet = new DataSet();
             dataAdapter.Fill(dataSet, "Importer");
+            // Mono keeps the current row when the new list is shorter and then fails binding it
+            // (the details keep the old company), so the new rows start at the first one.
+            bindingSource1.Position = 0;
             bindingSource1.DataSource = dataSet.Tables["Importer"];
             dataSet.Dispose();
         }
@@ -629,6 +632,8 @@ namespace TalraVik
                     ChangeUI(i_CurrentCulture);
                     //改變資訊繫結
                     ChangeBindData(i_CurrentCulture);
+                    // The details now show another company; its products, stars and rank follow it.
+                    Product_DataBind(conn);
                     conn.Close();
                     conn.Dispose();
                 }
