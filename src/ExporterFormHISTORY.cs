@@ -94,9 +94,6 @@ namespace TalraVik
             DataSet ds = new DataSet();
             da.Fill(ds, "Exporter");
             //
-            // Mono keeps the current row when the new list is shorter and then fails binding it
-            // (the details keep the old company), so the new rows start at the first one.
-            this.bindingSource1.Position = 0;
             this.bindingSource1.DataSource = ds.Tables["Exporter"];
             //
             ds.Dispose();

@@ -86,9 +86,6 @@ namespace TalraVik
             OleDbDataAdapter da = new OleDbDataAdapter(strSQL, conn);   
             DataSet ds = new DataSet();   
             da.Fill(ds, "Exporter");   
-            // Mono keeps the current row when the new list is shorter and then fails binding it
-            // (the details keep the old company), so the new rows start at the first one.
-            bindingSource1.Position = 0;
             bindingSource1.DataSource = ds.Tables["Exporter"];   
             ds.Dispose();
         }

@@ -956,9 +956,6 @@ namespace TalraVik
             OleDbDataAdapter importerquryadapter = new OleDbDataAdapter(selectCmd, conn);
             DataSet importerqrydataset = new DataSet();
             importerquryadapter.Fill(importerqrydataset,"Importer");
-            // Mono keeps the current row when the new list is shorter and then fails binding it
-            // (the details keep the old company), so the new rows start at the first one.
-            bindingSource1.Position = 0;
             bindingSource1.DataSource = importerqrydataset.Tables["Importer"];
             importerqrydataset.Dispose();
         }

@@ -79,9 +79,6 @@ namespace TalraVik
             OleDbDataAdapter dataAdapter = new OleDbDataAdapter(Sql_Content, conn);
             DataSet dataSet = new DataSet();
             dataAdapter.Fill(dataSet, "Importer");
-            // Mono keeps the current row when the new list is shorter and then fails binding it
-            // (the details keep the old company), so the new rows start at the first one.
-            bindingSource1.Position = 0;
             bindingSource1.DataSource = dataSet.Tables["Importer"];
             dataSet.Dispose();
         }

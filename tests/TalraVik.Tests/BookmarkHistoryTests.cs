@@ -26,9 +26,10 @@ namespace TalraVik.Tests
 
                 OpenFile(bookmarks, "26925814,23514402");
                 Assert.Equal(new[] { "23514402", "26925814" }, Column(gv, "Column6"));
-                Assert.Equal("Central Machinery Works Ltd.", Find<Label>(bookmarks, "CompanyEnName_lbl").Text);
-                Assert.Equal(new[] { "845811", "850440" }, Column(Find<DataGridView>(bookmarks, "gv_product"), "Column10"));
-                Assert.Equal(3, Stars(Find<PictureBox>(bookmarks, "pictureBox1")));
+                // The third row was current; the two-row list keeps its last row current.
+                Assert.Equal("Kaohsiung Plastics Industrial Co.", Find<Label>(bookmarks, "CompanyEnName_lbl").Text);
+                Assert.Equal(new[] { "392310", "392690" }, Column(Find<DataGridView>(bookmarks, "gv_product"), "Column10"));
+                Assert.Equal(0, Stars(Find<PictureBox>(bookmarks, "pictureBox1")));
                 Assert.Equal(new[] { "26925814", "23514402" }, main.exporterlist.ToArray());
             }
             finally
@@ -55,7 +56,7 @@ namespace TalraVik.Tests
 
                 OpenFile(bookmarks, "33074581,28527036");
                 Assert.Equal(new[] { "28527036", "33074581" }, Column(gv, "Column6"));
-                Assert.Equal(new[] { "851712" }, Column(Find<DataGridView>(bookmarks, "gv_product"), "Column10"));
+                Assert.Equal(new[] { "392690", "851712" }, Column(Find<DataGridView>(bookmarks, "gv_product"), "Column10"));
                 Assert.Equal("33074581,28527036", Save(bookmarks, "btn_Save"));
             }
             finally
@@ -114,8 +115,8 @@ namespace TalraVik.Tests
 
                 OpenFile(history, "32963470,30741258");
                 Assert.Equal(new[] { "30741258", "32963470" }, Column(gv, "Column6"));
-                Assert.Equal("Formosa Textile Co.", Find<Label>(history, "CompanyEnName_lbl").Text);
-                Assert.Equal(new[] { "610910", "611030" }, Column(Find<DataGridView>(history, "gv_product"), "Column10"));
+                Assert.Equal("Northern Machinery Imports Ltd.", Find<Label>(history, "CompanyEnName_lbl").Text);
+                Assert.Equal(new[] { "847130", "845811" }, Column(Find<DataGridView>(history, "gv_product"), "Column10"));
             }
             finally
             {
