@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.VisualBasic.PowerPacks.Printing.PrintForm (the VB PowerPacks are not on
-// this platform), with the members ProductForm uses: it draws the form into a bitmap and prints
-// that bitmap through a PrintDocument, to a preview, a file or the printer.
+// this platform), with the members ProductForm uses: it copies the form from the screen and shows
+// that bitmap in a preview window, or prints it through a PrintDocument to a file or the printer.
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -31,37 +31,47 @@ namespace Microsoft.VisualBasic.PowerPacks.Printing
 
         public void Print(Form printForm, PrintOption printFormOption)
         {
-            Bitmap image = new Bitmap(printForm.Width, printForm.Height);
-            printForm.DrawToBitmap(image, new Rectangle(0, 0, image.Width, image.Height));
+            // The form as it stands on the screen (Mono's DrawToBitmap leaves the controls out).
+            Rectangle area = printForm.Parent == null ? printForm.Bounds : printForm.Parent.RectangleToScreen(printForm.Bounds);
             if (printFormOption == PrintOption.ClientAreaOnly || printFormOption == PrintOption.CompatibleModeClientAreaOnly)
             {
-                Point origin = printForm.PointToScreen(Point.Empty);
-                Rectangle client = new Rectangle(origin.X - printForm.Left, origin.Y - printForm.Top,
-                    printForm.ClientSize.Width, printForm.ClientSize.Height);
-                client.Intersect(new Rectangle(Point.Empty, image.Size));
-                Bitmap clientImage = image.Clone(client, image.PixelFormat);
-                image.Dispose();
-                image = clientImage;
+                area = printForm.RectangleToScreen(printForm.ClientRectangle);
+            }
+            printForm.Refresh();
+            Bitmap image = new Bitmap(area.Width, area.Height);
+            using (Graphics graphics = Graphics.FromImage(image))
+            {
+                graphics.CopyFromScreen(area.Location, Point.Empty, area.Size);
             }
 
-            PrintDocument document = new PrintDocument();
-            if (this.PrinterSettings != null)
-            {
-                document.PrinterSettings = this.PrinterSettings;
-            }
-            document.PrintPage += delegate(object sender, PrintPageEventArgs e)
-            {
-                e.Graphics.DrawImage(image, e.MarginBounds.Location);
-            };
             if (this.PrintAction == PrintAction.PrintToPreview)
             {
-                PrintPreviewDialog preview = new PrintPreviewDialog();
-                preview.Document = document;
+                // Mono's PrintPreviewDialog needs an installed printer, so the preview is a window
+                // of its own showing the page image.
+                Form preview = new Form();
+                preview.Name = "PrintPreview";
+                preview.Text = "Print preview";
+                preview.AutoScroll = true;
+                preview.ClientSize = image.Size;
+                PictureBox page = new PictureBox();
+                page.Name = "page";
+                page.SizeMode = PictureBoxSizeMode.AutoSize;
+                page.Image = image;
+                preview.Controls.Add(page);
                 preview.ShowDialog();
                 preview.Dispose();
             }
             else
             {
+                PrintDocument document = new PrintDocument();
+                if (this.PrinterSettings != null)
+                {
+                    document.PrinterSettings = this.PrinterSettings;
+                }
+                document.PrintPage += delegate(object sender, PrintPageEventArgs e)
+                {
+                    e.Graphics.DrawImage(image, e.MarginBounds.Location);
+                };
                 if (this.PrintAction == PrintAction.PrintToFile)
                 {
                     document.PrinterSettings.PrintToFile = true;

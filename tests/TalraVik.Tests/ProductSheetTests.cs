@@ -1,7 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static TalraVik.Tests.JobSteps;
@@ -16,32 +12,6 @@ namespace TalraVik.Tests
             Tool<ToolStripButton>(list, "btn_PrintProduct").PerformClick();
             Application.DoEvents();
             return Child(main, "ProductForm");
-        }
-
-        /// <summary>
-        /// Runs act, closing every modal window it opens; returns "preview" for a print preview
-        /// and the text of any message box (Mono's preview adds one when no printer is installed).
-        /// </summary>
-        private static string[] CloseDialogs(Action act)
-        {
-            List<string> shown = new List<string>();
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).Reverse().ToArray())
-                    {
-                        shown.Add(dialog is PrintPreviewDialog ? "preview" : Convert.ToString(dialog.GetType()
-                            .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)));
-                        dialog.Close();
-                    }
-                };
-                timer.Start();
-                act();
-            }
-            return shown.ToArray();
         }
 
         [Fact]
@@ -62,8 +32,13 @@ namespace TalraVik.Tests
                 Assert.Equal(2, Stars(Find<PictureBox>(sheet, "pictureBox1")));
                 Assert.Equal("(R455)", Find<Label>(sheet, "lbl_R5000").Text);
 
-                string[] shown = CloseDialogs(() => Find<Button>(sheet, "btn_Print").PerformClick());
-                Assert.Equal(new[] { "preview" }, shown.Where(text => text != "No printers are installed.").ToArray());
+                System.Drawing.Size page = System.Drawing.Size.Empty;
+                WithDialog(() => Find<Button>(sheet, "btn_Print").PerformClick(), preview =>
+                {
+                    page = Find<PictureBox>(preview, "page").Image.Size;
+                    preview.Close();
+                });
+                Assert.Equal(sheet.ClientSize, page);
             }
             finally
             {

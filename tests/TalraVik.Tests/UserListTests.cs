@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static TalraVik.Tests.JobSteps;
 using static TalraVik.Tests.ProgramDriver;
 
 namespace TalraVik.Tests
@@ -17,19 +18,6 @@ namespace TalraVik.Tests
         {
             Search(form, field, keyword);
             return Ids(form);
-        }
-
-        /// <summary>Clicks a print button, answers the option dialog with format and returns the new report window.</summary>
-        private static Form Print(MainForm main, Form form, string button, string format)
-        {
-            Form[] before = main.MdiChildren;
-            WithDialog(() => Tool<ToolStripButton>(form, button).PerformClick(), d =>
-            {
-                Find<RadioButton>(d, "rd_" + format).Checked = true;
-                Find<Button>(d, "btn_OK").PerformClick();
-            });
-            Application.DoEvents();
-            return main.MdiChildren.Except(before).Single();
         }
 
         private static string[] ReportIds(Form report)
@@ -165,7 +153,7 @@ namespace TalraVik.Tests
                 Form form = Open(main, menuItem, formName);
                 Find<DataGridView>(form, "gv").CurrentCell = Find<DataGridView>(form, "gv").Rows[2].Cells[1];
                 Form report = Print(main, form, "btn_Print", format);
-                Assert.Equal(layout, Find<Label>(report, "layoutLabel").Text);
+                Assert.Equal(layout, Layout(report));
                 Assert.Equal(new[] { "3" }, ReportIds(report));
             }
             finally
