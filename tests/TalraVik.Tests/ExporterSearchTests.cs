@@ -16,9 +16,7 @@ namespace TalraVik.Tests
                 DataGridView gv = Find<DataGridView>(form, "gv");
 
                 Find<ComboBox>(form, "ddlist_Hscode").SelectedValue = "84";
-                Find<ComboBox>(form, "ddlist1").SelectedIndex = 1;
-                Tool<ToolStripTextBox>(form, "txt_KeyWord").Text = "machinery";
-                Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+                Search(form, 1, "machinery");
                 Assert.Equal(new[] { "Formosa Machinery Co., Ltd.", "Central Machinery Works Ltd." }, Column(gv, "Column2"));
 
                 ClickCell(gv, 2, 1);

@@ -16,9 +16,7 @@ namespace TalraVik.Tests
                 DataGridView gv = Find<DataGridView>(form, "gv");
 
                 Find<ComboBox>(form, "ddlist_Hscode").SelectedValue = "84";
-                Find<ComboBox>(form, "ddlist1").SelectedIndex = 1;
-                Tool<ToolStripTextBox>(form, "txt_KeyWord").Text = "machinery";
-                Tool<ToolStripButton>(form, "btn_Search").PerformClick();
+                Search(form, 1, "machinery");
                 Assert.Equal(new[] { "31852369", "32963470" }, Column(gv, "Column6"));
 
                 ClickCell(gv, 2, 0);
