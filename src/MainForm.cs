@@ -34,6 +34,16 @@ namespace TalraVik {
                 foreach (ToolStripTextBox box in strip.Items.OfType<ToolStripTextBox>().Where(box => box.AutoSize)) {
                     box.Control.MinimumSize = new System.Drawing.Size(100, 0);
                 }
+                // Mono measures the default font at 7x14 against the designer's 6x12, and its AutoScale
+                // moves and widens the lists placed over a toolbar but not the toolbar's items, so the
+                // lists would cover its keyword box; they are narrowed, with their places, to end before it.
+                ComboBox[] lists = strip.Parent.Controls.OfType<ComboBox>().Where(list => list.Bounds.IntersectsWith(strip.Bounds)).ToArray();
+                foreach (ToolStripTextBox box in strip.Items.OfType<ToolStripTextBox>().Where(box => lists.Any(list => list.Right > strip.Left + box.Bounds.Left))) {
+                    float fit = (strip.Left + box.Bounds.Left - 1F) / lists.Max(list => list.Right);
+                    foreach (ComboBox list in lists) {
+                        list.Scale(new System.Drawing.SizeF(fit, 1F));
+                    }
+                }
             }
             foreach (DataGridView grid in Descendants<DataGridView>(child)) {
                 DataGridView bound = grid;

@@ -18,6 +18,8 @@ namespace TalraVik.Tests
                 Find<ComboBox>(form, "ddlist_Hscode").SelectedValue = "84";
                 Search(form, 1, "machinery");
                 Assert.Equal(new[] { "Formosa Machinery Co., Ltd.", "Central Machinery Works Ltd." }, Column(gv, "Column2"));
+                ToolStripTextBox box = Tool<ToolStripTextBox>(form, "txt_KeyWord");
+                Assert.True(Find<ComboBox>(form, "ddlist1").Right <= box.Owner.Left + box.Bounds.Left, "a list covers the keyword box");
 
                 ClickCell(gv, 2, 1);
                 Assert.Equal("23514402", Find<Label>(form, "UCode_lbl").Text);
