@@ -89,9 +89,10 @@ namespace TalraVik
 						SQL += " AND (CHCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' AND ENCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
 					}
 				}
-				// Export value: every condition produces the same clause. It keeps companies with
-				// an Export row whose EXPVAL_START to EXPVAL_END range includes the keyword. The
-				// keyword goes in as a quoted literal, not a number.
+				// Export value: contains, starts with and equals produce the same clause, and
+				// excludes negates it. It keeps companies with an Export row whose EXPVAL_START
+				// to EXPVAL_END range includes the keyword. The keyword goes in as a quoted
+				// literal, not a number.
 				if(ddlist1.SelectedIndex == 3)		//金 
 				{
 					if(ddlistcondition1.SelectedIndex == 1)//包含
@@ -105,7 +106,7 @@ namespace TalraVik
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
 					{
-						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' <= EXPVAL_END))";
+						SQL += " AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' <= EXPVAL_END))";
 					}
 
 				}
@@ -327,7 +328,7 @@ namespace TalraVik
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
 					{
-						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' <= EXPVAL_END))";
+						SQL += " AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' <= EXPVAL_END))";
 					}
 
 				}
@@ -535,7 +536,7 @@ namespace TalraVik
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
 					{
-						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' <= EXPVAL_END))";
+						SQL += " AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' <= EXPVAL_END))";
 					}
 
 				}
@@ -743,7 +744,7 @@ namespace TalraVik
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
 					{
-						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' <= EXPVAL_END))";
+						SQL += " AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' <= EXPVAL_END))";
 					}
 
 				}
@@ -951,7 +952,7 @@ namespace TalraVik
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
 					{
-						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' <= EXPVAL_END))";
+						SQL += " AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' <= EXPVAL_END))";
 					}
 
 				}
