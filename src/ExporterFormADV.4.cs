@@ -107,7 +107,7 @@ namespace TalraVik
 					}
 					else
 					{
-						strSQL += (" AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord1 + "' >= EXPVAL_START AND '" + keyWord1 + "' <= EXPVAL_END))");
+						strSQL += (" AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord1 + "' >= EXPVAL_START AND '" + keyWord1 + "' <= EXPVAL_END))");
 					}
 					
 				}
@@ -350,7 +350,7 @@ namespace TalraVik
 					}
 					else
 					{
-						strSQL += (" AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord2 + "' >= EXPVAL_START AND '" + keyWord2 + "' <= EXPVAL_END))");
+						strSQL += (" AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord2 + "' >= EXPVAL_START AND '" + keyWord2 + "' <= EXPVAL_END))");
 					}
 					
 				}
@@ -593,7 +593,7 @@ namespace TalraVik
 					}
 					else
 					{
-						strSQL += (" AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord3 + "' >= EXPVAL_START AND '" + keyWord3 + "' <= EXPVAL_END))");
+						strSQL += (" AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord3 + "' >= EXPVAL_START AND '" + keyWord3 + "' <= EXPVAL_END))");
 					}
 					
 				}
@@ -835,7 +835,7 @@ namespace TalraVik
 					}
 					else
 					{
-						strSQL += (" AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord4 + "' >= EXPVAL_START AND '" + keyWord4 + "' <= EXPVAL_END))");
+						strSQL += (" AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord4 + "' >= EXPVAL_START AND '" + keyWord4 + "' <= EXPVAL_END))");
 					}
 					
 				}
@@ -1075,7 +1075,7 @@ namespace TalraVik
 					}
 					else
 					{
-						strSQL += (" AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord5 + "' >= EXPVAL_START AND '" + keyWord5 + "' <= EXPVAL_END))");
+						strSQL += (" AND ( BAN NOT IN  ( SELECT BAN FROM EXPORT WHERE '" + keyWord5 + "' >= EXPVAL_START AND '" + keyWord5 + "' <= EXPVAL_END))");
 					}
 					
 				}
