@@ -664,7 +664,7 @@ namespace TalraVik
             // An empty history writes an empty file.
             if (sql.Length > 0) sql = sql.Substring(0, sql.Length - 1);
             //
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             String r_path = saveFileDialog1.FileName;
             //
             if (r_path != String.Empty && System.IO.File.Exists(r_path))
@@ -690,12 +690,10 @@ namespace TalraVik
         private void btn_Open_Click(object sender, EventArgs e)
         {
             //--
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
             //
             String r_path = openFileDialog1.FileName;
 
-            // The designer presets FileName to "openFileDialog1". A cancelled dialog leaves that
-            // relative name, which normally names no file, so this check is what skips loading.
             if (System.IO.File.Exists(r_path))
             {
                 //--
@@ -839,7 +837,7 @@ namespace TalraVik
             }
             if (sql.Length > 0) sql = sql.Substring(0, sql.Length - 1);
             //
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             String r_path = saveFileDialog1.FileName;
             //
             if (r_path != String.Empty && System.IO.File.Exists(r_path))
