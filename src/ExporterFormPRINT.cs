@@ -638,7 +638,7 @@ namespace TalraVik
                 mystr = mystr.Substring(0, mystr.Length - 1);
             }
             // An empty FileName means nothing is written.
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) { return; }
             string filename = saveFileDialog1.FileName;
             //刪除檔案
             if ((filename != "") && (File.Exists(filename)))
@@ -662,7 +662,7 @@ namespace TalraVik
         /// </summary>
         private void btn_Open_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) { return; }
             string filename = openFileDialog1.FileName;
             string stringweread;
             if (File.Exists(filename) == true)
@@ -802,7 +802,7 @@ namespace TalraVik
                 mystr = mystr.Substring(0, mystr.Length - 1);
             }
 
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) { return; }
             string filename = saveFileDialog1.FileName;
             //刪除檔案
             if ((filename != "") && (File.Exists(filename)))
