@@ -597,8 +597,7 @@ namespace TalraVik
             ExporterFormUSEREPORTER frm = new ExporterFormUSEREPORTER();
              
             // The filter is rebuilt as SQL text because the report window takes it as ActionSql.
-            // The keyword here matches only ENNAME and CNNAME, whatever ddlist1 shows, so with TEL
-            // or FAX chosen the printout can differ from the grid.
+            // The keyword here matches the same fields that ddlist1 selects for the grid.
             string strSql = "Select * FROM [GENERAL] WHERE 1=1 ";
 
             if (ddlist_CODELIST.Items.Count != 0 && ddlist_CODELIST.SelectedIndex != 0)
@@ -615,8 +614,24 @@ namespace TalraVik
             string strKeyWord = txt_KeyWord.Text.Trim().Replace("'", "''");
             if (strKeyWord != "")
             {
-                strSql += " AND ( [ENNAME] LIKE '%" + strKeyWord
-                    + "%' OR [CNNAME] LIKE '%" + strKeyWord + "%')";
+                string strLikeText = "'%" + strKeyWord + "%'";
+                if (ddlist1.SelectedIndex == 0)
+                {
+                    strSql += " AND ( TEL LIKE " + strLikeText + " OR FAX LIKE " + strLikeText
+                        + " OR [ENNAME] LIKE " + strLikeText + " OR [CNNAME] LIKE " + strLikeText + ")";
+                }
+                else if (ddlist1.SelectedIndex == 1)
+                {
+                    strSql += " AND ( TEL LIKE " + strLikeText + ")";
+                }
+                else if (ddlist1.SelectedIndex == 2)
+                {
+                    strSql += " AND ( FAX LIKE " + strLikeText + ")";
+                }
+                else if (ddlist1.SelectedIndex == 3)
+                {
+                    strSql += " AND ( [ENNAME] LIKE " + strLikeText + " OR [CNNAME] LIKE " + strLikeText + ")";
+                }
             }
             frm.MdiParent = this.MdiParent;
             frm.ActionString = "B";
