@@ -158,7 +158,7 @@ namespace TalraVik
                         strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord1 + "' >= IMPVAL_START " +
                         "AND '" + keyWord1 + "' <= IMPVAL_END))";
                     }
-                    else { strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord1 + "' >= IMPVAL_START " +
+                    else { strSQL += " AND ( BAN NOT IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord1 + "' >= IMPVAL_START " +
                            "AND '" + keyWord1 + "' <= IMPVAL_END))"; }
                 }
                 else if (ddlist1.SelectedIndex == 4) //executive
@@ -475,7 +475,7 @@ namespace TalraVik
                         strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord2 + "' >= IMPVAL_START " +
                         "AND '" + keyWord2 + "' <= IMPVAL_END))";
                     }
-                    else { strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord2 + "' >= IMPVAL_START " +
+                    else { strSQL += " AND ( BAN NOT IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord2 + "' >= IMPVAL_START " +
                            "AND '" + keyWord2 + "' <= IMPVAL_END))"; }
                 }
                 else if (ddlist2.SelectedIndex == 4) //executive
@@ -750,7 +750,7 @@ namespace TalraVik
                         strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord3 + "' >= IMPVAL_START " +
                         "AND '" + keyWord3 + "' <= IMPVAL_END))";
                     }
-                    else { strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord3 + "' >= IMPVAL_START " +
+                    else { strSQL += " AND ( BAN NOT IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord3 + "' >= IMPVAL_START " +
                            "AND '" + keyWord3 + "' <= IMPVAL_END))"; }
                 }
                 else if (ddlist3.SelectedIndex == 4) //executive
@@ -1025,7 +1025,7 @@ namespace TalraVik
                         strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord4 + "' >= IMPVAL_START " +
                         "AND '" + keyWord4 + "' <= IMPVAL_END))";
                     }
-                    else { strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord4 + "' >= IMPVAL_START " +
+                    else { strSQL += " AND ( BAN NOT IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord4 + "' >= IMPVAL_START " +
                            "AND '" + keyWord4 + "' <= IMPVAL_END))"; }
                 }
                 else if (ddlist4.SelectedIndex == 4) //executive
@@ -1300,7 +1300,7 @@ namespace TalraVik
                         strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord5 + "' >= IMPVAL_START " +
                         "AND '" + keyWord5 + "' <= IMPVAL_END))";
                     }
-                    else { strSQL += " AND ( BAN IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord5 + "' >= IMPVAL_START " +
+                    else { strSQL += " AND ( BAN NOT IN  ( SELECT BAN FROM IMPORT WHERE '" + keyWord5 + "' >= IMPVAL_START " +
                            "AND '" + keyWord5 + "' <= IMPVAL_END))"; }
                 }
                 else if (ddlist5.SelectedIndex == 4) //executive
