@@ -1480,7 +1480,10 @@ namespace TalraVik
                 sendstring = sendstring.Substring(0,sendstring.Length-1);
             }
             
-            this.saveFileDialog1.ShowDialog();
+            if (this.saveFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             string filename;
             filename = this.saveFileDialog1.FileName;
             if(filename!="" && System.IO.File.Exists(filename) == true)
@@ -1499,11 +1502,13 @@ namespace TalraVik
         }
         void btn_Open_Click(object sender, EventArgs e)
         {
-            this.openFileDialog1.ShowDialog();
+            if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             string filename;
             filename = this.openFileDialog1.FileName;
-            // File.Exists guards against a missing or unset file name; the default name
-            // "openFileDialog1" normally fails this check.
+            // File.Exists guards against a missing file.
             if (System.IO.File.Exists(filename) == true)
             {
                 System.IO.StreamReader sr = System.IO.File.OpenText(filename);
@@ -1623,7 +1628,10 @@ namespace TalraVik
                 sendstring = sendstring.Substring(0,sendstring.Length-1);
             }
             
-            this.saveFileDialog1.ShowDialog();
+            if (this.saveFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             string filename;
             filename = this.saveFileDialog1.FileName;
             if(filename!="" && System.IO.File.Exists(filename) == true)
