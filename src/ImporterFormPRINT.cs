@@ -580,7 +580,10 @@ namespace TalraVik
             {
                 str = str.Substring(0, str.Length - 1);
             }
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             string fileName = saveFileDialog1.FileName;
             // Any file already at the chosen path is removed before it is rewritten.
             if (fileName != "" && File.Exists(fileName))
@@ -598,7 +601,10 @@ namespace TalraVik
 
         private void btn_Open_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             string strOpenFileDialog = openFileDialog1.FileName;
 
             if (File.Exists(strOpenFileDialog))
@@ -720,7 +726,10 @@ namespace TalraVik
             {
                 str = str.Substring(0, str.Length - 1);
             }
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             string fileName = saveFileDialog1.FileName;
             if (fileName != "" && File.Exists(fileName))
             {
