@@ -119,10 +119,10 @@ namespace TalraVik
 
 
 					// The import value keyword is tested against each IMPORT row's range: it must
-					// be at least IMPVAL_START and at most IMPVAL_END. All four condition branches
-					// here build this same range test. The keyword goes in as a quoted literal, so
-					// the comparison follows the database's rules for comparing that literal with
-					// the column type.
+					// be at least IMPVAL_START and at most IMPVAL_END. Contains, starts with and
+					// equals build this same range test, and excludes negates it. The keyword goes
+					// in as a quoted literal, so the comparison follows the database's rules for
+					// comparing that literal with the column type.
 					if (this.ddlist1.SelectedIndex == 3)
 					{
 						if (ddlistcondition1.SelectedIndex == 1)
@@ -145,7 +145,7 @@ namespace TalraVik
 						}
 						else
 						{
-							SearchSQL = SearchSQL + " AND ( BAN IN  " +
+							SearchSQL = SearchSQL + " AND ( BAN NOT IN  " +
 								" ( SELECT BAN FROM IMPORT WHERE '"+ QuoteSafe(txt_KeyWord1.Text.Trim()) + "' >= IMPVAL_START AND '" +
 								QuoteSafe(txt_KeyWord1.Text.Trim()) + "' <= IMPVAL_END))";
 						}
@@ -469,8 +469,8 @@ namespace TalraVik
 				}
 
 
-				// The condition choice does not change the import value test in this row either.
-				// Every index gives the same range check.
+				// As in the first row, only excludes changes the import value test: it negates the
+				// range check.
 				if (this.ddlist2.SelectedIndex == 3)
 				{
 					if (ddlistcondition2.SelectedIndex == 1)
@@ -493,7 +493,7 @@ namespace TalraVik
 					}
 					else
 					{
-						SearchSQL = SearchSQL + " AND ( BAN IN  " +
+						SearchSQL = SearchSQL + " AND ( BAN NOT IN  " +
 							" ( SELECT BAN FROM IMPORT WHERE '"+ QuoteSafe(txt_KeyWord2.Text.Trim()) + "' >= IMPVAL_START AND '" +
 							QuoteSafe(txt_KeyWord2.Text.Trim()) + "' <= IMPVAL_END))";
 					}
@@ -820,7 +820,7 @@ namespace TalraVik
 					}
 					else
 					{
-						SearchSQL = SearchSQL + " AND ( BAN IN  " +
+						SearchSQL = SearchSQL + " AND ( BAN NOT IN  " +
 							" ( SELECT BAN FROM IMPORT WHERE '"+ QuoteSafe(txt_KeyWord3.Text.Trim()) + "' >= IMPVAL_START AND '" +
 							QuoteSafe(txt_KeyWord3.Text.Trim()) + "' <= IMPVAL_END))";
 					}
@@ -1146,7 +1146,7 @@ namespace TalraVik
 					}
 					else
 					{
-						SearchSQL = SearchSQL + " AND ( BAN IN  " +
+						SearchSQL = SearchSQL + " AND ( BAN NOT IN  " +
 							" ( SELECT BAN FROM IMPORT WHERE '"+ QuoteSafe(txt_KeyWord4.Text.Trim()) + "' >= IMPVAL_START AND '" +
 							QuoteSafe(txt_KeyWord4.Text.Trim()) + "' <= IMPVAL_END))";
 					}
@@ -1472,7 +1472,7 @@ namespace TalraVik
 					}
 					else
 					{
-						SearchSQL = SearchSQL + " AND ( BAN IN  " +
+						SearchSQL = SearchSQL + " AND ( BAN NOT IN  " +
 							" ( SELECT BAN FROM IMPORT WHERE '"+ QuoteSafe(txt_KeyWord5.Text.Trim()) + "' >= IMPVAL_START AND '" +
 							QuoteSafe(txt_KeyWord5.Text.Trim()) + "' <= IMPVAL_END))";
 					}
