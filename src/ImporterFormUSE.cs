@@ -1158,8 +1158,7 @@ namespace TalraVik
 
 
             ImporterFormUSEREPORTER reportfrom = new ImporterFormUSEREPORTER();
-            // Rebuilds the grid's category and region filters for the report. The keyword clause
-            // here always tests the two name columns, whatever field ddlist1 selects.
+            // Rebuilds the grid's category, region and keyword filters for the report.
             string sqlstring = "Select * FROM [GENERAL] WHERE 1=1 ";
             if (ddlist_CODELIST.Items.Count != 0 && ddlist_CODELIST.SelectedIndex != 0)
             {
@@ -1172,8 +1171,26 @@ namespace TalraVik
             if (txt_KeyWord.Text.Trim() != "")
             {
                 string keyword = txt_KeyWord.Text.Trim().Replace("'", "''");
-                sqlstring += " AND ( [ENNAME] LIKE '%" + keyword + "%' " +
-                            "OR [CNNAME] LIKE '%" + keyword + "%')";
+                if (ddlist1.SelectedIndex == 0)
+                {
+                    sqlstring += " AND ( TEL LIKE '%" + keyword + "%' " +
+                                "OR FAX LIKE '%" + keyword + "%' " +
+                                "OR [ENNAME] LIKE '%" + keyword + "%' " +
+                                "OR [CNNAME] LIKE '%" + keyword + "%')";
+                }
+                else if (ddlist1.SelectedIndex == 1)
+                {
+                    sqlstring += " AND ( TEL LIKE '%" + keyword + "%')";
+                }
+                else if (ddlist1.SelectedIndex == 2)
+                {
+                    sqlstring += " AND ( FAX LIKE '%" + keyword + "%')";
+                }
+                else if (ddlist1.SelectedIndex == 3)
+                {
+                    sqlstring += " AND ( [ENNAME] LIKE '%" + keyword + "%' " +
+                                "OR [CNNAME] LIKE '%" + keyword + "%')";
+                }
             }
             reportfrom.MdiParent = this.MdiParent;
             // "B" sends the report a SQL string, while "A" in the other print handlers sends a
