@@ -23,6 +23,10 @@ namespace TalraVik.Tests
                 Assert.Equal("22099131,24681357,28527036", Save(bookmarks, "btn_Save"));
                 Tick(gv, 1, 2);
                 Assert.Equal("24681357,28527036", Save(bookmarks, "btn_SaveSelected"));
+                Assert.Equal("25836914", Cancel(bookmarks, "btn_Save", "25836914"));
+                Assert.Equal("25836914", Cancel(bookmarks, "btn_SaveSelected", "25836914"));
+                Cancel(bookmarks, "btn_Open", "25836914");
+                Assert.Equal(new[] { "22099131", "24681357", "28527036" }, Column(gv, "Column6"));
 
                 OpenFile(bookmarks, "26925814,23514402");
                 Assert.Equal(new[] { "23514402", "26925814" }, Column(gv, "Column6"));
@@ -53,6 +57,10 @@ namespace TalraVik.Tests
                 Assert.Equal(new[] { "29630147", "31852369" }, Column(gv, "Column6"));
                 Tick(gv, 1);
                 Assert.Equal("31852369", Save(bookmarks, "btn_SaveSelected"));
+                Assert.Equal("30741258", Cancel(bookmarks, "btn_Save", "30741258"));
+                Assert.Equal("30741258", Cancel(bookmarks, "btn_SaveSelected", "30741258"));
+                Cancel(bookmarks, "btn_Open", "30741258");
+                Assert.Equal(new[] { "29630147", "31852369" }, Column(gv, "Column6"));
 
                 OpenFile(bookmarks, "33074581,28527036");
                 Assert.Equal(new[] { "28527036", "33074581" }, Column(gv, "Column6"));
@@ -83,6 +91,10 @@ namespace TalraVik.Tests
                 Assert.Equal("26925814,23514402,26925814", Save(history, "btn_Save"));
                 Tick(gv, 0);
                 Assert.Equal("23514402", Save(history, "btn_SaveSelected"));
+                Assert.Equal("22099131", Cancel(history, "btn_Save", "22099131"));
+                Assert.Equal("22099131", Cancel(history, "btn_SaveSelected", "22099131"));
+                Cancel(history, "btn_Open", "22099131");
+                Assert.Equal(new[] { "23514402", "26925814" }, Column(gv, "Column6"));
 
                 OpenFile(history, "22099131");
                 Assert.Equal(new[] { "22099131" }, Column(gv, "Column6"));
@@ -112,6 +124,10 @@ namespace TalraVik.Tests
                 Assert.Equal("33074581,28527036", Save(history, "btn_Save"));
                 Tick(gv, 1);
                 Assert.Equal("33074581", Save(history, "btn_SaveSelected"));
+                Assert.Equal("30741258", Cancel(history, "btn_Save", "30741258"));
+                Assert.Equal("30741258", Cancel(history, "btn_SaveSelected", "30741258"));
+                Cancel(history, "btn_Open", "30741258");
+                Assert.Equal(new[] { "28527036", "33074581" }, Column(gv, "Column6"));
 
                 OpenFile(history, "32963470,30741258");
                 Assert.Equal(new[] { "30741258", "32963470" }, Column(gv, "Column6"));

@@ -27,16 +27,25 @@ namespace TalraVik.Tests
         /// <summary>Clicks a Save button and chooses a new file; returns what was written.</summary>
         public static string Save(Form form, string button)
         {
-            return ChooseFile(form, "saveFileDialog1", button, null);
+            return ChooseFile(form, "saveFileDialog1", button, null, true);
+        }
+
+        /// <summary>
+        /// Clicks a Save or Open button with a file holding text already chosen and cancels the
+        /// dialog; returns what the file then holds.
+        /// </summary>
+        public static string Cancel(Form form, string button, string text)
+        {
+            return ChooseFile(form, button == "btn_Open" ? "openFileDialog1" : "saveFileDialog1", button, text, false);
         }
 
         /// <summary>Clicks btn_Open and chooses a file holding text.</summary>
         public static void OpenFile(Form form, string text)
         {
-            ChooseFile(form, "openFileDialog1", "btn_Open", text);
+            ChooseFile(form, "openFileDialog1", "btn_Open", text, true);
         }
 
-        private static string ChooseFile(Form form, string dialogField, string button, string text)
+        private static string ChooseFile(Form form, string dialogField, string button, string text, bool accept)
         {
             // A folder of its own: Mono's file dialog lists the folder, and a busy temp folder
             // stalls it.
@@ -50,7 +59,7 @@ namespace TalraVik.Tests
             FileDialog dialog = (FileDialog)form.GetType()
                 .GetField(dialogField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             dialog.FileName = path;
-            WithDialog(() => Tool<ToolStripButton>(form, button).PerformClick(), d => ((Button)d.AcceptButton).PerformClick());
+            WithDialog(() => Tool<ToolStripButton>(form, button).PerformClick(), d => ((Button)(accept ? d.AcceptButton : d.CancelButton)).PerformClick());
             text = File.ReadAllText(path);
             Directory.Delete(folder, true);
             return text;

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static TalraVik.Tests.JobSteps;
 using static TalraVik.Tests.ProgramDriver;
 
 namespace TalraVik.Tests
@@ -119,6 +120,8 @@ namespace TalraVik.Tests
                 Assert.Equal("", Advanced(form, 2, 3, "Global"));
                 Assert.Equal("24681357,25836914,26925814,27418529,28527036", Advanced(form, 2, 4, "machinery"));
                 Assert.Equal("22099131,24681357,26925814,27418529,28527036", Advanced(form, 3, 1, "700"));
+                Assert.Equal("23514402,25836914", Advanced(form, 3, 4, "700"));
+                Assert.Equal(new[] { "23514402", "25836914" }, Printed(Print(main, form, "btn_PrintAll", "BASIC")));
             }
             finally
             {
@@ -140,6 +143,8 @@ namespace TalraVik.Tests
                 Assert.Equal("", Advanced(form, 4, 3, "Tsai"));
                 Assert.Equal("28527036,30741258,32963470,33074581", Advanced(form, 4, 4, "chieh"));
                 Assert.Equal("28527036,29630147,31852369,32963470", Advanced(form, 3, 1, "700"));
+                Assert.Equal("30741258,33074581", Advanced(form, 3, 4, "700"));
+                Assert.Equal(new[] { "30741258", "33074581" }, Printed(Print(main, form, "btn_PrintAll", "BASIC")));
             }
             finally
             {

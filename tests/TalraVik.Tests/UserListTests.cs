@@ -37,6 +37,7 @@ namespace TalraVik.Tests
                 Assert.Equal(new[] { "1", "3", "5", "6", "7" }, SearchIds(form, 1, "5"));
                 Find<ComboBox>(form, "ddlist_CODELIST").SelectedIndex = 2;
                 Assert.Equal(new[] { "3", "5" }, Ids(form));
+                Assert.Equal(new[] { "3", "5" }, ReportIds(Print(main, form, "btn_PrintAll", "BASIC")));
 
                 ClickCell(Find<DataGridView>(form, "gv"), 0, 1);
                 Form report = Print(main, form, "btn_PrintSelected", "BASIC");
@@ -72,6 +73,7 @@ namespace TalraVik.Tests
                 Assert.Equal("ExporterFormUSEREPORTER", report.Name);
                 Assert.Equal(new[] { "2", "6" }, ReportIds(report));
                 report.Dispose();
+                Assert.Equal(new[] { "1", "2", "4", "5", "6", "7" }, ReportIds(Print(main, form, "btn_PrintAll", "LABEL")));
 
                 Find<ComboBox>(form, "ddlist_CODELIST").SelectedIndex = 2;
                 Assert.Equal(new[] { "4", "5" }, Ids(form));
