@@ -36,10 +36,11 @@ namespace TalraVik {
                 }
                 // Mono measures the default font at 7x14 against the designer's 6x12, and its AutoScale
                 // moves and widens the lists placed over a toolbar but not the toolbar's items, so the
-                // lists would cover its keyword box; they are narrowed, with their places, to end before it.
+                // lists would cover the keyword box or button after the item they lie on; they are
+                // narrowed, with their places, to end before it.
                 ComboBox[] lists = strip.Parent.Controls.OfType<ComboBox>().Where(list => list.Bounds.IntersectsWith(strip.Bounds)).ToArray();
-                foreach (ToolStripTextBox box in strip.Items.OfType<ToolStripTextBox>().Where(box => lists.Any(list => list.Right > strip.Left + box.Bounds.Left))) {
-                    float fit = (strip.Left + box.Bounds.Left - 1F) / lists.Max(list => list.Right);
+                foreach (ToolStripItem item in strip.Items.Cast<ToolStripItem>().Skip(1).Take(1).Where(item => lists.Any(list => list.Right > strip.Left + item.Bounds.Left))) {
+                    float fit = (strip.Left + item.Bounds.Left - 1F) / lists.Max(list => list.Right);
                     foreach (ComboBox list in lists) {
                         list.Scale(new System.Drawing.SizeF(fit, 1F));
                     }

@@ -72,6 +72,8 @@ namespace TalraVik.Tests
             {
                 Form form = Open(main, "ExporterASearchItem", "ExporterFormADV");
                 DataGridView gv = Find<DataGridView>(form, "gv");
+                ToolStripButton search = Tool<ToolStripButton>(form, "btn_Search");
+                Assert.True(Find<ComboBox>(form, "ddlist_Hscode").Right <= search.Owner.Left + search.Bounds.Left, "the list covers the search button");
 
                 Criterion(form, 1, 2, 1, "machinery");
                 Criterion(form, 2, 7, 2, "04");
