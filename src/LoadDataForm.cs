@@ -61,8 +61,7 @@ namespace TalraVik
         {
             // MdiParent must already be a MainForm when the form loads; otherwise the cast or the
             // property read throws.
-            string i_CurrentCulture = ((MainForm)base.MdiParent).CurrentCulture;
-            this.ChangeUI(i_CurrentCulture);
+            this.ChangeUI(((MainForm)base.MdiParent).CurrentCulture);
         }
     }
 }

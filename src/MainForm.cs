@@ -47,14 +47,13 @@ namespace TalraVik {
                 }
             }
             foreach (DataGridView grid in Descendants<DataGridView>(child)) {
-                DataGridView bound = grid;
                 BindingSource source = grid.DataSource as BindingSource;
                 if (source == null) {
                     continue;
                 }
                 EventHandler rebind = delegate {
-                    bound.DataSource = null;
-                    bound.DataSource = source;
+                    grid.DataSource = null;
+                    grid.DataSource = source;
                 };
                 source.DataSourceChanged += rebind;
                 grid.ColumnDataPropertyNameChanged += delegate { rebind(null, EventArgs.Empty); };
@@ -482,10 +481,10 @@ namespace TalraVik {
         private void HelpItem_Click(object sender, EventArgs e) {
             // Only "en" and "zh" open a page. Any other culture value does nothing. The relative
             // path resolves against the process working directory, not the executable's folder.
-            string iChildFormName = CurrentCulture;
-            if (iChildFormName == "en") {
+            string culture = CurrentCulture;
+            if (culture == "en") {
                 System.Diagnostics.Process.Start("help/index.html");
-            } else if (iChildFormName == "zh") {
+            } else if (culture == "zh") {
                 System.Diagnostics.Process.Start("help/index_cht.html");
             }
         }
@@ -590,17 +589,16 @@ namespace TalraVik {
         /// This call brings the menu into line with the field before the form is first shown.
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e) {
-            string iChildFormName = CurrentCulture;
-            ChangeLanguage(iChildFormName);
+            ChangeLanguage(CurrentCulture);
         }
 
         private void OrderItem_Click(object sender, EventArgs e) {
             // Like HelpItem_Click, the order form is chosen by CurrentCulture and opened with its
             // default associated program. Other culture values open nothing.
-            string iChildFormName = CurrentCulture;
-            if (iChildFormName == "en") {
+            string culture = CurrentCulture;
+            if (culture == "en") {
                 System.Diagnostics.Process.Start("help/order_en.doc");
-            } else if (iChildFormName == "zh") {
+            } else if (culture == "zh") {
                 System.Diagnostics.Process.Start("help/order_ch.doc");
             }
         }

@@ -542,9 +542,9 @@ namespace TalraVik
 			StrSQL = "SELECT ranking  FROM RANKING WHERE ban = ? ";
 
 
-			System.Data.OleDb.OleDbCommand adapterCmd = new System.Data.OleDb.OleDbCommand(StrSQL, conn);
-			adapterCmd.Parameters.AddWithValue("@ban", UCode_lbl.Text.Trim());
-			System.Data.OleDb.OleDbDataReader Reader = adapterCmd.ExecuteReader();
+			System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(StrSQL, conn);
+			cmd.Parameters.AddWithValue("@ban", UCode_lbl.Text.Trim());
+			System.Data.OleDb.OleDbDataReader Reader = cmd.ExecuteReader();
 
 			// Only the first matching row is used.
 			if (Reader.Read())
@@ -566,9 +566,9 @@ namespace TalraVik
 			StrSQL = "SELECT TOPNUM  FROM TOP5000 WHERE TOPCCC = ? ";
 
 
-			System.Data.OleDb.OleDbCommand adapterCmd = new System.Data.OleDb.OleDbCommand(StrSQL, conn);
-			adapterCmd.Parameters.AddWithValue("@TOPCCC", UCode_lbl.Text.Trim());
-			System.Data.OleDb.OleDbDataReader Reader = adapterCmd.ExecuteReader();
+			System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(StrSQL, conn);
+			cmd.Parameters.AddWithValue("@TOPCCC", UCode_lbl.Text.Trim());
+			System.Data.OleDb.OleDbDataReader Reader = cmd.ExecuteReader();
 
 			if (Reader.Read())
 			{
@@ -599,11 +599,11 @@ namespace TalraVik
 				StrSQL = "SELECT CDHSCODE.*, IMPORT.BAN AS BAN, IMPORT.CCC AS CCC, IMPORT.IMPVAL_CODE AS IMPVAL_CODE, IMPORT.IMPVAL AS IMPVAL, IMPORT.IMPVAL_1 AS IMPVAL_1  FROM CDHSCODE LEFT OUTER JOIN IMPORT ON CDHSCODE.HscodeID = IMPORT.CCC WHERE BAN = ? ";
 			}
 
-			System.Data.OleDb.OleDbCommand adapterCmd = new System.Data.OleDb.OleDbCommand(StrSQL, conn);
+			System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(StrSQL, conn);
 			// OLE DB matches parameters by position, not by name, so values must be added in the
 			// order of the question marks.
-			adapterCmd.Parameters.AddWithValue("@BAN", UCode_lbl.Text.Trim());
-			System.Data.OleDb.OleDbDataReader Reader = adapterCmd.ExecuteReader();
+			cmd.Parameters.AddWithValue("@BAN", UCode_lbl.Text.Trim());
+			System.Data.OleDb.OleDbDataReader Reader = cmd.ExecuteReader();
 			this.ProductDataSource.DataSource = Reader;
 
 			int i = 1;
@@ -675,11 +675,11 @@ namespace TalraVik
 
 			StrSQL = "SELECT [CDBASIC].* FROM [CDBASIC] WHERE  BAN = ?";
 
-			System.Data.OleDb.OleDbDataAdapter adapterCmd = new System.Data.OleDb.OleDbDataAdapter(StrSQL, conn);
+			System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter(StrSQL, conn);
 			// A null CurrentID is sent as an empty string so the parameter always has a value.
-			adapterCmd.SelectCommand.Parameters.AddWithValue("@BAN", CurrentID ?? "");
+			adapter.SelectCommand.Parameters.AddWithValue("@BAN", CurrentID ?? "");
 			System.Data.DataSet dataSet = new System.Data.DataSet();
-			adapterCmd.Fill(dataSet, "Exporter");
+			adapter.Fill(dataSet, "Exporter");
 			bindingSource1.DataSource = dataSet.Tables["Exporter"];
 			dataSet.Dispose();
 		}

@@ -72,15 +72,15 @@ namespace TalraVik.Tests
         public static Form Print(MainForm main, Form form, string button, string format)
         {
             Form[] before = main.MdiChildren;
-            Type dialog = null;
+            Type dialogType = null;
             WithDialog(() => Tool<ToolStripButton>(form, button).PerformClick(), d =>
             {
-                dialog = d.GetType();
+                dialogType = d.GetType();
                 Find<RadioButton>(d, "rd_" + format).Checked = true;
                 Find<Button>(d, "btn_OK").PerformClick();
             });
             Application.DoEvents();
-            Xunit.Assert.Equal(main.CurrentCulture == "zh" ? typeof(ImporterFormUSEOPTION) : typeof(ImporterFormUSEOPTION_EN), dialog);
+            Xunit.Assert.Equal(main.CurrentCulture == "zh" ? typeof(ImporterFormUSEOPTION) : typeof(ImporterFormUSEOPTION_EN), dialogType);
             return main.MdiChildren.Except(before).Single();
         }
 
