@@ -756,13 +756,13 @@ namespace TalraVik
             foreach (DataGridViewRow row in gv.Rows)
             {
                 DataGridViewCheckBoxCell ck = (DataGridViewCheckBoxCell)row.Cells[0];
-                DataGridViewTextBoxCell CompanyName = (DataGridViewTextBoxCell)row.Cells[5];
+                DataGridViewTextBoxCell banCell = (DataGridViewTextBoxCell)row.Cells[5];
 
                 // FormattedValue is read instead of Value, so a checkbox that was never set counts
                 // as false instead of null.
                 if ((bool)ck.FormattedValue)
                 {
-                    ((MainForm)MdiParent).exportercommonlist.Add(CompanyName.Value);
+                    ((MainForm)MdiParent).exportercommonlist.Add(banCell.Value);
                 }
             }
 
@@ -829,11 +829,11 @@ namespace TalraVik
             foreach (DataGridViewRow row in gv.Rows)
             {
                 DataGridViewCheckBoxCell ck = (DataGridViewCheckBoxCell)row.Cells[0];
-                DataGridViewTextBoxCell CompanyName = (DataGridViewTextBoxCell)row.Cells[5];
+                DataGridViewTextBoxCell banCell = (DataGridViewTextBoxCell)row.Cells[5];
 
                 if ((bool)ck.FormattedValue)
                 {
-                    ((MainForm)MdiParent).exporterlist.Add(CompanyName.Value);
+                    ((MainForm)MdiParent).exporterlist.Add(banCell.Value);
                 }
             }
 
@@ -868,8 +868,7 @@ namespace TalraVik
 
             // The history entry is whatever BAN the label shows when the click arrives, and it is
             // recorded on every click, including repeated clicks on the same row.
-            string _ban = UCode_lbl.Text;
-            ((MainForm)MdiParent).exporterhistorylist.Add(_ban);
+            ((MainForm)MdiParent).exporterhistorylist.Add(UCode_lbl.Text);
 
             // Each product refresh opens its own connection and closes it again, so no connection
             // stays open between events.

@@ -19,13 +19,13 @@ namespace TalraVik
             }
             // GetSearchSQL builds the query from the current screen state, so search results
             // always reflect the conditions as they are when this runs.
-            OleDbDataAdapter a3 = new OleDbDataAdapter(GetSearchSQL(conn), conn);
-            DataSet ds3 = new DataSet();
-            a3.Fill(ds3, "Importer");
+            OleDbDataAdapter adapter = new OleDbDataAdapter(GetSearchSQL(conn), conn);
+            DataSet ds = new DataSet();
+            adapter.Fill(ds, "Importer");
             // The table stays bound after the DataSet is disposed, because disposing a DataSet
             // does not empty the tables it holds.
-            bindingSource1.DataSource = ds3.Tables["Importer"];
-            ds3.Dispose();
+            bindingSource1.DataSource = ds.Tables["Importer"];
+            ds.Dispose();
         }
         private string RANKING_DataBind(OleDbConnection conn)
         {
@@ -75,15 +75,15 @@ namespace TalraVik
             // The BAN filter in the WHERE clause drops the CDHSCODE rows that found no IMPORT
             // match, so only codes this company imported are listed.
             string aSQL = "SELECT CDHSCODE.*, IMPORT.BAN AS BAN, IMPORT.CCC AS CCC, IMPORT.IMPVAL_CODE AS IMPVAL_CODE, IMPORT.IMPVAL AS IMPVAL, IMPORT.IMPVAL_1 AS IMPVAL_1  FROM CDHSCODE LEFT OUTER JOIN IMPORT ON CDHSCODE.HscodeID = IMPORT.CCC WHERE BAN = ? ";
-            OleDbCommand cmdCustomer = new OleDbCommand(aSQL, conn);
-            cmdCustomer.Parameters.AddWithValue("?", UCode_lbl.Text.Trim());
+            OleDbCommand cmdProduct = new OleDbCommand(aSQL, conn);
+            cmdProduct.Parameters.AddWithValue("?", UCode_lbl.Text.Trim());
 
-            OleDbDataReader drCustomer = cmdCustomer.ExecuteReader();
+            OleDbDataReader drProduct = cmdProduct.ExecuteReader();
 
             // The reader is handed to ProductDataSource and closed straight after, so the binding
             // source has to read the rows during this assignment.
-            ProductDataSource.DataSource = drCustomer;
-            drCustomer.Close();
+            ProductDataSource.DataSource = drProduct;
+            drProduct.Close();
 
             // The ranking and TOP5000 lookups run on the same connection after the product reader
             // is closed. Moving them above the Close would put a second reader on a connection
@@ -536,12 +536,12 @@ namespace TalraVik
         }
         private void EMAIL_link_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string aSender = ((LinkLabel)sender).Text.Trim();
+            string email = ((LinkLabel)sender).Text.Trim();
             // A blank address is skipped so the shell is never asked to open a bare "mailto:".
-            if (aSender != "")
+            if (email != "")
             {
-                aSender = "mailto:" + aSender;
-                System.Diagnostics.Process.Start(aSender);
+                email = "mailto:" + email;
+                System.Diagnostics.Process.Start(email);
             }
         }
         private void ddlist_Hscode_SelectedIndexChanged(object sender, EventArgs e)
@@ -767,9 +767,7 @@ namespace TalraVik
             }
             // The BAN is recorded on every cell click, even repeated clicks on the same company,
             // so the history can hold duplicates.
-            string aHistoryUCode = UCode_lbl.Text;
-
-            ((MainForm)MdiParent).importerhistorylist.Add(aHistoryUCode);
+            ((MainForm)MdiParent).importerhistorylist.Add(UCode_lbl.Text);
 
 
             OleDbConnection conn = new OleDbConnection(Properties.Settings.Default.dbConnectionString);

@@ -36,11 +36,11 @@ namespace TalraVik
                 conn.Open();
             ddlist_Hscode.Items.Clear();
             // Trimming lets padded codes count, so only two-character chapter codes are listed.
-            string strKiwi = "Select * from CDHSCODE WHERE LEN(LTRIM(RTRIM(HscodeID)))=2 ORDER BY HSCODEID ";
-            System.Data.OleDb.OleDbDataAdapter myAda = new System.Data.OleDb.OleDbDataAdapter(strKiwi, conn);
-            System.Data.DataSet DS3 = new System.Data.DataSet();
-            myAda.Fill(DS3, "HSCODE");
-            System.Data.DataTable dt = DS3.Tables["HSCODE"];
+            string sql = "Select * from CDHSCODE WHERE LEN(LTRIM(RTRIM(HscodeID)))=2 ORDER BY HSCODEID ";
+            System.Data.OleDb.OleDbDataAdapter myAda = new System.Data.OleDb.OleDbDataAdapter(sql, conn);
+            System.Data.DataSet ds = new System.Data.DataSet();
+            myAda.Fill(ds, "HSCODE");
+            System.Data.DataTable dt = ds.Tables["HSCODE"];
             // The blank row at index 0 gives the list an empty first choice.
             System.Data.DataRow dr = dt.NewRow();
             dr["Desc_Chi"] = "";
@@ -49,7 +49,7 @@ namespace TalraVik
             ddlist_Hscode.DataSource = dt;
             ddlist_Hscode.ValueMember = "HscodeID";
             ddlist_Hscode.DisplayMember = "Desc_Chi";
-            DS3.Dispose();
+            ds.Dispose();
         }
     }
 }
