@@ -39,23 +39,23 @@ namespace TalraVik
 			// Leaving any of them at index 0 or blank skips the row entirely. Field index 1 to 12
 			// chooses the column group. Condition 1 means contains, 2 starts with, 3 equals, and
 			// any other value means excludes.
-			if (ddlist1.SelectedIndex != 0 && ddlistcondition1.SelectedIndex != 0 && txt_KeyWord1.Text.Trim() != "")
+			if (ddlist1.SelectedIndex != (int)SearchField.None && ddlistcondition1.SelectedIndex != (int)SearchCondition.None && txt_KeyWord1.Text.Trim() != "")
 			{
 				// Product name: the keyword is matched against the Chinese or English description
 				// in CDHSCODE. It then reaches companies through the codes in their Export rows.
-				if(ddlist1.SelectedIndex == 1) //|其 G|贸绂惺
+				if(ddlist1.SelectedIndex == (int)SearchField.ExportHscode)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 
 						// A company is kept if at least one of its export codes has a description
 						// containing the keyword in either language.
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' OR Desc_Eng  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' OR Desc_Eng LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' OR Desc_Eng = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' ))))";
@@ -70,15 +70,15 @@ namespace TalraVik
 
 				}
 				// Company name: Chinese and English name columns.
-				if(ddlist1.SelectedIndex == 2)	//供 
+				if(ddlist1.SelectedIndex == (int)SearchField.CompanyName)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' OR ENCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHCOMPANY  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' OR ENCOMPANY  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHCOMPANY  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' OR ENCOMPANY  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "')";
 					}else//不包含
@@ -93,15 +93,15 @@ namespace TalraVik
 				// excludes negates it. It keeps companies with an Export row whose EXPVAL_START
 				// to EXPVAL_END range includes the keyword. The keyword goes in as a quoted
 				// literal, not a number.
-				if(ddlist1.SelectedIndex == 3)		//金 
+				if(ddlist1.SelectedIndex == (int)SearchField.ExportValue)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
@@ -112,15 +112,15 @@ namespace TalraVik
 				}
 				// Manager: Chinese and English manager columns, with the same any/both logic as
 				// the company name.
-				if(ddlist1.SelectedIndex == 4)		//理人
+				if(ddlist1.SelectedIndex == (int)SearchField.CeoName)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHEXEC  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' OR ENEXEC  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHEXEC  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' OR ENEXEC  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHEXEC  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' OR ENEXEC  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "')";
 					}else//不包含
@@ -130,15 +130,15 @@ namespace TalraVik
 				}
 				// Address: Chinese and English address columns, with the same any/both logic as
 				// the company name.
-				if(ddlist1.SelectedIndex == 5)	//ッ 
+				if(ddlist1.SelectedIndex == (int)SearchField.Address)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHADD  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' OR ENADD  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHADD  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' OR ENADD  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHADD  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' OR ENADD  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "')";
 					}else//不包含
@@ -147,14 +147,14 @@ namespace TalraVik
 					}
 				}
 				// Postcode: this field has one column, so there is no OR/AND pairing.
-				if(ddlist1.SelectedIndex == 6)	//oH 
+				if(ddlist1.SelectedIndex == (int)SearchField.Zip)
 				{
-					if(ddlistcondition1.SelectedIndex == 1){//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain){//包含
 						SQL += " AND ( ZIPCODE  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( ZIPCODE LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (ZIPCODE  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "')";
 					}else
@@ -164,15 +164,15 @@ namespace TalraVik
 
 				}
 				// Phone: only TEL1 is searched.
-				if(ddlist1.SelectedIndex == 7)	//q 
+				if(ddlist1.SelectedIndex == (int)SearchField.Tel)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (TEL1  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (TEL1  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (TEL1  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "')";
 					}else
@@ -181,15 +181,15 @@ namespace TalraVik
 					}
 				}
 				// Fax: only FAX1 is searched.
-				if(ddlist1.SelectedIndex == 8)	//u 
+				if(ddlist1.SelectedIndex == (int)SearchField.Fax)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (FAX1  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (FAX1  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (FAX1  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "')";
 					}else
@@ -199,15 +199,15 @@ namespace TalraVik
 
 				}
 				// E-mail: only EMAIL1 is searched.
-				if(ddlist1.SelectedIndex == 9)	//子房yゑ 
+				if(ddlist1.SelectedIndex == (int)SearchField.Email)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (EMAIL1  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (EMAIL1  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (EMAIL1  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "')";
 					}else
@@ -217,15 +217,15 @@ namespace TalraVik
 
 				}
 				// Website: only the WEBSITE column is searched.
-				if(ddlist1.SelectedIndex == 10)	//p~ 
+				if(ddlist1.SelectedIndex == (int)SearchField.Website)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (WEBSITE  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (WEBSITE  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (WEBSITE  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "')";
 					}else
@@ -236,16 +236,16 @@ namespace TalraVik
 				}
 				// Code: the keyword is matched against HscodeID itself rather than the
 				// descriptions, and companies are reached through Export.CCC.
-				if(ddlist1.SelectedIndex == 11)	//XN 
+				if(ddlist1.SelectedIndex == (int)SearchField.Hscode)
 				{
 
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "' ))))";
 					}else
@@ -256,15 +256,15 @@ namespace TalraVik
 
 				}
 				// Business number: matched directly on CDBASIC.BAN, with no subquery.
-				if(ddlist1.SelectedIndex == 12)	//ゲX
+				if(ddlist1.SelectedIndex == (int)SearchField.BanNo)
 				{
-					if(ddlistcondition1.SelectedIndex == 1)//包含
+					if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (BAN  LIKE '%" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (BAN  LIKE '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "%')";
-					}else if(ddlistcondition1.SelectedIndex == 3)//等於
+					}else if(ddlistcondition1.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (BAN  = '" + EscapeSql(txt_KeyWord1.Text.Trim()) + "')";
 					}else
@@ -276,19 +276,19 @@ namespace TalraVik
 
 			// Row 2 uses the same field and condition numbering and the same clauses as row 1,
 			// with its own keyword box.
-			if (ddlist2.SelectedIndex != 0 && ddlistcondition2.SelectedIndex != 0 && txt_KeyWord2.Text.Trim() != "")
+			if (ddlist2.SelectedIndex != (int)SearchField.None && ddlistcondition2.SelectedIndex != (int)SearchCondition.None && txt_KeyWord2.Text.Trim() != "")
 			{
-				if(ddlist2.SelectedIndex == 1) //|其 G|贸绂惺
+				if(ddlist2.SelectedIndex == (int)SearchField.ExportHscode)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' OR Desc_Eng  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' OR Desc_Eng LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' OR Desc_Eng = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' ))))";
@@ -299,15 +299,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist2.SelectedIndex == 2)	//供 
+				if(ddlist2.SelectedIndex == (int)SearchField.CompanyName)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' OR ENCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHCOMPANY  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' OR ENCOMPANY  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHCOMPANY  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' OR ENCOMPANY  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "')";
 					}else//不包含
@@ -315,15 +315,15 @@ namespace TalraVik
 						SQL += " AND (CHCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' AND ENCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist2.SelectedIndex == 3)		//金 
+				if(ddlist2.SelectedIndex == (int)SearchField.ExportValue)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
@@ -332,15 +332,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist2.SelectedIndex == 4)		//理人
+				if(ddlist2.SelectedIndex == (int)SearchField.CeoName)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHEXEC  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' OR ENEXEC  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHEXEC  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' OR ENEXEC  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHEXEC  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' OR ENEXEC  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "')";
 					}else//不包含
@@ -348,15 +348,15 @@ namespace TalraVik
 						SQL += " AND (CHEXEC NOT LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' AND ENEXEC NOT  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist2.SelectedIndex == 5)	//ッ 
+				if(ddlist2.SelectedIndex == (int)SearchField.Address)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHADD  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' OR ENADD  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHADD  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' OR ENADD  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHADD  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' OR ENADD  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "')";
 					}else//不包含
@@ -364,14 +364,14 @@ namespace TalraVik
 						SQL += " AND (CHADD NOT LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' AND ENADD NOT LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist2.SelectedIndex == 6)	//oH 
+				if(ddlist2.SelectedIndex == (int)SearchField.Zip)
 				{
-					if(ddlistcondition2.SelectedIndex == 1){//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain){//包含
 						SQL += " AND ( ZIPCODE  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( ZIPCODE LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (ZIPCODE  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "')";
 					}else
@@ -380,15 +380,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist2.SelectedIndex == 7)	//q 
+				if(ddlist2.SelectedIndex == (int)SearchField.Tel)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (TEL1  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (TEL1  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (TEL1  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "')";
 					}else
@@ -396,15 +396,15 @@ namespace TalraVik
 						SQL += " AND (TEL1  NOT LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist2.SelectedIndex == 8)	//u 
+				if(ddlist2.SelectedIndex == (int)SearchField.Fax)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (FAX1  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (FAX1  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (FAX1  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "')";
 					}else
@@ -413,15 +413,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist2.SelectedIndex == 9)	//子房yゑ 
+				if(ddlist2.SelectedIndex == (int)SearchField.Email)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (EMAIL1  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (EMAIL1  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (EMAIL1  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "')";
 					}else
@@ -430,15 +430,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist2.SelectedIndex == 10)	//p~ 
+				if(ddlist2.SelectedIndex == (int)SearchField.Website)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (WEBSITE  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (WEBSITE  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (WEBSITE  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "')";
 					}else
@@ -447,16 +447,16 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist2.SelectedIndex == 11)	//XN 
+				if(ddlist2.SelectedIndex == (int)SearchField.Hscode)
 				{
 
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "' ))))";
 					}else
@@ -465,15 +465,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist2.SelectedIndex == 12)	//ゲX
+				if(ddlist2.SelectedIndex == (int)SearchField.BanNo)
 				{
-					if(ddlistcondition2.SelectedIndex == 1)//包含
+					if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (BAN  LIKE '%" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (BAN  LIKE '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "%')";
-					}else if(ddlistcondition2.SelectedIndex == 3)//等於
+					}else if(ddlistcondition2.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (BAN  = '" + EscapeSql(txt_KeyWord2.Text.Trim()) + "')";
 					}else
@@ -484,19 +484,19 @@ namespace TalraVik
 			}
 
 			// Row 3 follows the same mapping as row 1.
-			if (ddlist3.SelectedIndex != 0 && ddlistcondition3.SelectedIndex != 0 && txt_KeyWord3.Text.Trim() != "")
+			if (ddlist3.SelectedIndex != (int)SearchField.None && ddlistcondition3.SelectedIndex != (int)SearchCondition.None && txt_KeyWord3.Text.Trim() != "")
 			{
-				if(ddlist3.SelectedIndex == 1) //|其 G|贸绂惺
+				if(ddlist3.SelectedIndex == (int)SearchField.ExportHscode)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' OR Desc_Eng  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' OR Desc_Eng LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' OR Desc_Eng = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' ))))";
@@ -507,15 +507,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist3.SelectedIndex == 2)	//供 
+				if(ddlist3.SelectedIndex == (int)SearchField.CompanyName)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' OR ENCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHCOMPANY  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' OR ENCOMPANY  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHCOMPANY  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' OR ENCOMPANY  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "')";
 					}else//不包含
@@ -523,15 +523,15 @@ namespace TalraVik
 						SQL += " AND (CHCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' AND ENCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist3.SelectedIndex == 3)		//金 
+				if(ddlist3.SelectedIndex == (int)SearchField.ExportValue)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
@@ -540,15 +540,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist3.SelectedIndex == 4)		//理人
+				if(ddlist3.SelectedIndex == (int)SearchField.CeoName)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHEXEC  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' OR ENEXEC  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHEXEC  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' OR ENEXEC  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHEXEC  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' OR ENEXEC  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "')";
 					}else//不包含
@@ -556,15 +556,15 @@ namespace TalraVik
 						SQL += " AND (CHEXEC NOT LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' AND ENEXEC NOT  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist3.SelectedIndex == 5)	//ッ 
+				if(ddlist3.SelectedIndex == (int)SearchField.Address)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHADD  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' OR ENADD  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHADD  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' OR ENADD  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHADD  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' OR ENADD  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "')";
 					}else//不包含
@@ -572,14 +572,14 @@ namespace TalraVik
 						SQL += " AND (CHADD NOT LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' AND ENADD NOT LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist3.SelectedIndex == 6)	//oH 
+				if(ddlist3.SelectedIndex == (int)SearchField.Zip)
 				{
-					if(ddlistcondition3.SelectedIndex == 1){//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain){//包含
 						SQL += " AND ( ZIPCODE  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( ZIPCODE LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (ZIPCODE  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "')";
 					}else
@@ -588,15 +588,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist3.SelectedIndex == 7)	//q 
+				if(ddlist3.SelectedIndex == (int)SearchField.Tel)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (TEL1  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (TEL1  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (TEL1  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "')";
 					}else
@@ -604,15 +604,15 @@ namespace TalraVik
 						SQL += " AND (TEL1  NOT LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist3.SelectedIndex == 8)	//u 
+				if(ddlist3.SelectedIndex == (int)SearchField.Fax)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (FAX1  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (FAX1  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (FAX1  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "')";
 					}else
@@ -621,15 +621,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist3.SelectedIndex == 9)	//子房yゑ 
+				if(ddlist3.SelectedIndex == (int)SearchField.Email)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (EMAIL1  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (EMAIL1  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (EMAIL1  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "')";
 					}else
@@ -638,15 +638,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist3.SelectedIndex == 10)	//p~ 
+				if(ddlist3.SelectedIndex == (int)SearchField.Website)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (WEBSITE  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (WEBSITE  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (WEBSITE  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "')";
 					}else
@@ -655,16 +655,16 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist3.SelectedIndex == 11)	//XN 
+				if(ddlist3.SelectedIndex == (int)SearchField.Hscode)
 				{
 
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "' ))))";
 					}else
@@ -673,15 +673,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist3.SelectedIndex == 12)	//ゲX
+				if(ddlist3.SelectedIndex == (int)SearchField.BanNo)
 				{
-					if(ddlistcondition3.SelectedIndex == 1)//包含
+					if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (BAN  LIKE '%" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (BAN  LIKE '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "%')";
-					}else if(ddlistcondition3.SelectedIndex == 3)//等於
+					}else if(ddlistcondition3.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (BAN  = '" + EscapeSql(txt_KeyWord3.Text.Trim()) + "')";
 					}else
@@ -692,19 +692,19 @@ namespace TalraVik
 			}
 
 			// Row 4 follows the same mapping as row 1.
-			if (ddlist4.SelectedIndex != 0 && ddlistcondition4.SelectedIndex != 0 && txt_KeyWord4.Text.Trim() != "")
+			if (ddlist4.SelectedIndex != (int)SearchField.None && ddlistcondition4.SelectedIndex != (int)SearchCondition.None && txt_KeyWord4.Text.Trim() != "")
 			{
-				if(ddlist4.SelectedIndex == 1) //|其 G|贸绂惺
+				if(ddlist4.SelectedIndex == (int)SearchField.ExportHscode)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' OR Desc_Eng  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' OR Desc_Eng LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' OR Desc_Eng = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' ))))";
@@ -715,15 +715,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist4.SelectedIndex == 2)	//供 
+				if(ddlist4.SelectedIndex == (int)SearchField.CompanyName)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' OR ENCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHCOMPANY  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' OR ENCOMPANY  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHCOMPANY  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' OR ENCOMPANY  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "')";
 					}else//不包含
@@ -731,15 +731,15 @@ namespace TalraVik
 						SQL += " AND (CHCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' AND ENCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist4.SelectedIndex == 3)		//金 
+				if(ddlist4.SelectedIndex == (int)SearchField.ExportValue)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
@@ -748,15 +748,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist4.SelectedIndex == 4)		//理人
+				if(ddlist4.SelectedIndex == (int)SearchField.CeoName)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHEXEC  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' OR ENEXEC  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHEXEC  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' OR ENEXEC  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHEXEC  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' OR ENEXEC  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "')";
 					}else//不包含
@@ -764,15 +764,15 @@ namespace TalraVik
 						SQL += " AND (CHEXEC NOT LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' AND ENEXEC NOT  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist4.SelectedIndex == 5)	//ッ 
+				if(ddlist4.SelectedIndex == (int)SearchField.Address)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHADD  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' OR ENADD  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHADD  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' OR ENADD  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHADD  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' OR ENADD  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "')";
 					}else//不包含
@@ -780,14 +780,14 @@ namespace TalraVik
 						SQL += " AND (CHADD NOT LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' AND ENADD NOT LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist4.SelectedIndex == 6)	//oH 
+				if(ddlist4.SelectedIndex == (int)SearchField.Zip)
 				{
-					if(ddlistcondition4.SelectedIndex == 1){//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain){//包含
 						SQL += " AND ( ZIPCODE  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( ZIPCODE LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (ZIPCODE  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "')";
 					}else
@@ -796,15 +796,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist4.SelectedIndex == 7)	//q 
+				if(ddlist4.SelectedIndex == (int)SearchField.Tel)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (TEL1  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (TEL1  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (TEL1  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "')";
 					}else
@@ -812,15 +812,15 @@ namespace TalraVik
 						SQL += " AND (TEL1  NOT LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist4.SelectedIndex == 8)	//u 
+				if(ddlist4.SelectedIndex == (int)SearchField.Fax)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (FAX1  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (FAX1  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (FAX1  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "')";
 					}else
@@ -829,15 +829,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist4.SelectedIndex == 9)	//子房yゑ 
+				if(ddlist4.SelectedIndex == (int)SearchField.Email)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (EMAIL1  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (EMAIL1  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (EMAIL1  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "')";
 					}else
@@ -846,15 +846,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist4.SelectedIndex == 10)	//p~ 
+				if(ddlist4.SelectedIndex == (int)SearchField.Website)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (WEBSITE  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (WEBSITE  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (WEBSITE  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "')";
 					}else
@@ -863,16 +863,16 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist4.SelectedIndex == 11)	//XN 
+				if(ddlist4.SelectedIndex == (int)SearchField.Hscode)
 				{
 
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "' ))))";
 					}else
@@ -881,15 +881,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist4.SelectedIndex == 12)	//ゲX
+				if(ddlist4.SelectedIndex == (int)SearchField.BanNo)
 				{
-					if(ddlistcondition4.SelectedIndex == 1)//包含
+					if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (BAN  LIKE '%" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (BAN  LIKE '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "%')";
-					}else if(ddlistcondition4.SelectedIndex == 3)//等於
+					}else if(ddlistcondition4.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (BAN  = '" + EscapeSql(txt_KeyWord4.Text.Trim()) + "')";
 					}else
@@ -900,19 +900,19 @@ namespace TalraVik
 			}
 
 			// Row 5 follows the same mapping as row 1.
-			if (ddlist5.SelectedIndex != 0 && ddlistcondition5.SelectedIndex != 0 && txt_KeyWord5.Text.Trim() != "")
+			if (ddlist5.SelectedIndex != (int)SearchField.None && ddlistcondition5.SelectedIndex != (int)SearchCondition.None && txt_KeyWord5.Text.Trim() != "")
 			{
-				if(ddlist5.SelectedIndex == 1) //|其 G|贸绂惺
+				if(ddlist5.SelectedIndex == (int)SearchField.ExportHscode)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' OR Desc_Eng  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' OR Desc_Eng LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( Desc_Chi = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' OR Desc_Eng = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' ))))";
@@ -923,15 +923,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist5.SelectedIndex == 2)	//供 
+				if(ddlist5.SelectedIndex == (int)SearchField.CompanyName)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' OR ENCOMPANY  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHCOMPANY  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' OR ENCOMPANY  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHCOMPANY  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' OR ENCOMPANY  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "')";
 					}else//不包含
@@ -939,15 +939,15 @@ namespace TalraVik
 						SQL += " AND (CHCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' AND ENCOMPANY  NOT LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist5.SelectedIndex == 3)		//金 
+				if(ddlist5.SelectedIndex == (int)SearchField.ExportValue)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' <= EXPVAL_END))";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' >= EXPVAL_START AND '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' <= EXPVAL_END))";
 					}else//不包含
@@ -956,15 +956,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist5.SelectedIndex == 4)		//理人
+				if(ddlist5.SelectedIndex == (int)SearchField.CeoName)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHEXEC  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' OR ENEXEC  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHEXEC  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' OR ENEXEC  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHEXEC  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' OR ENEXEC  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "')";
 					}else//不包含
@@ -972,15 +972,15 @@ namespace TalraVik
 						SQL += " AND (CHEXEC NOT LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' AND ENEXEC NOT  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist5.SelectedIndex == 5)	//ッ 
+				if(ddlist5.SelectedIndex == (int)SearchField.Address)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (CHADD  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' OR ENADD  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (CHADD  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' OR ENADD  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (CHADD  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' OR ENADD  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "')";
 					}else//不包含
@@ -988,14 +988,14 @@ namespace TalraVik
 						SQL += " AND (CHADD NOT LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' AND ENADD NOT LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist5.SelectedIndex == 6)	//oH 
+				if(ddlist5.SelectedIndex == (int)SearchField.Zip)
 				{
-					if(ddlistcondition5.SelectedIndex == 1){//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain){//包含
 						SQL += " AND ( ZIPCODE  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( ZIPCODE LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (ZIPCODE  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "')";
 					}else
@@ -1004,15 +1004,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist5.SelectedIndex == 7)	//q 
+				if(ddlist5.SelectedIndex == (int)SearchField.Tel)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (TEL1  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (TEL1  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (TEL1  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "')";
 					}else
@@ -1020,15 +1020,15 @@ namespace TalraVik
 						SQL += " AND (TEL1  NOT LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
 					}
 				}
-				if(ddlist5.SelectedIndex == 8)	//u 
+				if(ddlist5.SelectedIndex == (int)SearchField.Fax)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (FAX1  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (FAX1  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (FAX1  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "')";
 					}else
@@ -1037,15 +1037,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist5.SelectedIndex == 9)	//子房yゑ 
+				if(ddlist5.SelectedIndex == (int)SearchField.Email)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (EMAIL1  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (EMAIL1  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (EMAIL1  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "')";
 					}else
@@ -1054,15 +1054,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist5.SelectedIndex == 10)	//p~ 
+				if(ddlist5.SelectedIndex == (int)SearchField.Website)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (WEBSITE  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (WEBSITE  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (WEBSITE  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "')";
 					}else
@@ -1071,16 +1071,16 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist5.SelectedIndex == 11)	//XN 
+				if(ddlist5.SelectedIndex == (int)SearchField.Hscode)
 				{
 
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%' ))))";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND ( BAN IN  ( SELECT BAN FROM EXPORT WHERE CCC IN ( SELECT HscodeID FROM CDHSCODE WHERE ( HscodeID = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "' ))))";
 					}else
@@ -1089,15 +1089,15 @@ namespace TalraVik
 					}
 
 				}
-				if(ddlist5.SelectedIndex == 12)	//ゲX
+				if(ddlist5.SelectedIndex == (int)SearchField.BanNo)
 				{
-					if(ddlistcondition5.SelectedIndex == 1)//包含
+					if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Contain)//包含
 					{
 						SQL += " AND (BAN  LIKE '%" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 2)//起始於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.StartsWith)//起始於
 					{
 						SQL += " AND (BAN  LIKE '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "%')";
-					}else if(ddlistcondition5.SelectedIndex == 3)//等於
+					}else if(ddlistcondition5.SelectedIndex == (int)SearchCondition.Equal)//等於
 					{
 						SQL += " AND (BAN  = '" + EscapeSql(txt_KeyWord5.Text.Trim()) + "')";
 					}else
