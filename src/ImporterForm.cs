@@ -692,8 +692,7 @@ namespace TalraVik
             }
             // Every click, repeats included, appends the BAN shown in the detail panel to the
             // history list.
-            string sZipCode = UCode_lbl.Text;
-            ((MainForm)this.MdiParent).importerhistorylist.Add(sZipCode);
+            ((MainForm)this.MdiParent).importerhistorylist.Add(UCode_lbl.Text);
             //以下PRODUCT_DATABIND             
             OleDbConnection conn = new OleDbConnection(Settings.Default.dbConnectionString);
             conn.Open();

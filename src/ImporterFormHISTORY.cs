@@ -931,24 +931,24 @@ namespace TalraVik
         }
         private void Importer_DataBind(OleDbConnection conn)
         {
-            MainForm mythis;
+            MainForm mainForm;
             //Combine sql string
             string selectCmd;
             if (conn.State == System.Data.ConnectionState.Closed)
             {
                 conn.Open();
             }
-            mythis =(MainForm)this.MdiParent;
+            mainForm =(MainForm)this.MdiParent;
             // "1=2" yields no rows but still fills the table with the CDBASIC columns, so the
             // label bindings and grid columns that name those columns keep working when the
             // history list is empty.
             selectCmd = "Select * from CDBASIC WHERE 1=2";
-            if(mythis.importerhistorylist.Count>0)
+            if(mainForm.importerhistorylist.Count>0)
             {
                 // "1=1" lets each condition below start with AND, so the [IMP]='1' filter appends
                 // the same way to both forms of the query.
                 selectCmd = "Select * from CDBASIC WHERE 1=1  ";
-                selectCmd=selectCmd+" AND BAN IN ("+ this.FormateArrayList(mythis.importerhistorylist) + ")";
+                selectCmd=selectCmd+" AND BAN IN ("+ this.FormateArrayList(mainForm.importerhistorylist) + ")";
             }
             selectCmd = selectCmd+" AND [IMP]='1' ";
             
@@ -1146,7 +1146,7 @@ namespace TalraVik
             {
                 // English captions come from LocalString_en, while the "zh" branch uses
                 // LocalString. The two branches set the same controls and should stay in step.
-                this.Text= LocalString_en.ImporterMenuItem +"-----"+ LocalString_en.ExporterHistoryItem;
+                this.Text= LocalString_en.ImporterMenuItem +"-----"+ LocalString_en.ImporterHistoryItem;
                 //Gridview column
                 this.Column2.HeaderText= LocalString_en.CompanyName;
                 this.Column3.HeaderText= LocalString_en.TEL;
@@ -1412,18 +1412,18 @@ namespace TalraVik
 
             ImporterFormREPORTER reporter;
             reporter =new ImporterFormREPORTER();
-            MainForm mythis;
-            mythis =(MainForm)this.MdiParent;
+            MainForm mainForm;
+            mainForm =(MainForm)this.MdiParent;
             //Combine sql string
             string selectCmd;
             // This query is built the same way as the one in Importer_DataBind, so the full report
             // covers the same companies as the grid. A change to one query must be made in the
             // other as well.
             selectCmd = "Select * from CDBASIC WHERE 1=2";
-            if(mythis.importerhistorylist.Count>0)
+            if(mainForm.importerhistorylist.Count>0)
             {
                 selectCmd = "Select * from CDBASIC WHERE 1=1  ";
-                selectCmd=selectCmd+" AND BAN IN ("+ this.FormateArrayList(mythis.importerhistorylist) + ")";
+                selectCmd=selectCmd+" AND BAN IN ("+ this.FormateArrayList(mainForm.importerhistorylist) + ")";
             }
             selectCmd = selectCmd+" AND [IMP]='1' ";
 
@@ -1468,9 +1468,9 @@ namespace TalraVik
         {
             //saveFileDialog1
             string sendstring ="";
-            MainForm mythis;
-            mythis =(MainForm)this.MdiParent;
-            ArrayList arlist=mythis.importerhistorylist;
+            MainForm mainForm;
+            mainForm =(MainForm)this.MdiParent;
+            ArrayList arlist=mainForm.importerhistorylist;
             for (int i=0;i<arlist.Count;i++)
             {
                    sendstring = sendstring + arlist[i].ToString()+",";
@@ -1520,7 +1520,7 @@ namespace TalraVik
                 ((MainForm)this.MdiParent).importerhistorylist.Clear();
                 for (int i = 0; i < mysplitstring.Length; i++)
                 {
-                        ((MainForm)this.MdiParent).importerhistorylist.Add(mysplitstring[i].ToString());
+                        ((MainForm)this.MdiParent).importerhistorylist.Add(mysplitstring[i]);
                 }
                 try
                 {

@@ -156,11 +156,11 @@ namespace TalraVik
             textBox1.Text = selectStr;
 
             OleDbDataAdapter adapter = new OleDbDataAdapter(selectStr, conn);
-            DataSet productds = new DataSet();
-            adapter.Fill(productds, "Importer");
+            DataSet importerds = new DataSet();
+            adapter.Fill(importerds, "Importer");
 
-            bindingSource1.DataSource = productds.Tables["Importer"];
-            productds.Dispose();
+            bindingSource1.DataSource = importerds.Tables["Importer"];
+            importerds.Dispose();
         }
         /// <summary>
         /// Same as Importer_DataBind, but also narrowed to the HS code current in gv1.
@@ -220,11 +220,11 @@ namespace TalraVik
             textBox1.Text = selectStr;
 
             OleDbDataAdapter adapter = new OleDbDataAdapter(selectStr, conn);
-            DataSet productds = new DataSet();
-            adapter.Fill(productds, "Importer");
+            DataSet importerds = new DataSet();
+            adapter.Fill(importerds, "Importer");
 
-            bindingSource1.DataSource = productds.Tables["Importer"];
-            productds.Dispose();
+            bindingSource1.DataSource = importerds.Tables["Importer"];
+            importerds.Dispose();
         }
         private string RANKING_DataBind(OleDbConnection conn)
         {
@@ -738,8 +738,7 @@ namespace TalraVik
                 }
             }
             // Every click appends the current company to the history, repeats included.
-            String ucode = UCode_lbl.Text;
-            ((MainForm)MdiParent).importerhistorylist.Add(ucode);
+            ((MainForm)MdiParent).importerhistorylist.Add(UCode_lbl.Text);
             OleDbConnection conn = new OleDbConnection(Properties.Settings.Default.dbConnectionString);
             conn.Open();
             Product_DataBind(conn);

@@ -618,7 +618,7 @@ namespace TalraVik
                 ((MainForm)MdiParent).importerlist.Clear();
                 for (int i = 0; i < str.Length; i++)
                 {
-                    ((MainForm)MdiParent).importerlist.Add(str[i].ToString());
+                    ((MainForm)MdiParent).importerlist.Add(str[i]);
                 }
 
                 // Any exception while rebinding is swallowed here, and the grid keeps its previous

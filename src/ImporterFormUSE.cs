@@ -934,7 +934,7 @@ namespace TalraVik
         private void ChangeBindData(string i_CurrentCulture)
         {
             txt_ID.DataBindings.Clear();
-            CNNAME_lbl.DataBindings.Clear(); CNNAME_lbl.DataBindings.Clear(); ENNAME_lbl.DataBindings.Clear(); Address_lbl.DataBindings.Clear();
+            CNNAME_lbl.DataBindings.Clear(); ENNAME_lbl.DataBindings.Clear(); Address_lbl.DataBindings.Clear();
             Code_lbl.DataBindings.Clear(); TEL_lbl.DataBindings.Clear(); FAX_lbl.DataBindings.Clear(); EMAIL_link.DataBindings.Clear();
             URL_link.DataBindings.Clear();
 
@@ -1106,10 +1106,10 @@ namespace TalraVik
             // Cells[0] is the tick box and Cells[5] is the hidden ID column (Column6). Cell
             // indexes follow the designer's column order, so users dragging columns around, which
             // AllowUserToOrderColumns permits, does not shift them.
-            foreach (DataGridViewRow OSR in this.gv.Rows)
+            foreach (DataGridViewRow row in this.gv.Rows)
             {
-                DataGridViewCheckBoxCell checkcell = (DataGridViewCheckBoxCell)OSR.Cells[0];
-                DataGridViewTextBoxCell textcell = (DataGridViewTextBoxCell)OSR.Cells[5];
+                DataGridViewCheckBoxCell checkcell = (DataGridViewCheckBoxCell)row.Cells[0];
+                DataGridViewTextBoxCell textcell = (DataGridViewTextBoxCell)row.Cells[5];
                 // FormattedValue is read rather than Value because an untouched tick box has no
                 // Value yet, while its formatted value is false. If nothing is ticked, the list
                 // stays empty and the report is still opened.
