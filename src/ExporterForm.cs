@@ -148,7 +148,7 @@ namespace TalraVik
 
         private string RANKING_DataBind(System.Data.OleDb.OleDbConnection conn)
         {
-            string strR5000 = "";
+            string ranking = "";
             if (conn.State == ConnectionState.Closed)
             {
                 conn.Open();
@@ -163,15 +163,15 @@ namespace TalraVik
             System.Data.OleDb.OleDbDataReader reader = Command.ExecuteReader();
             if (reader.Read() == true)
             {
-                strR5000 = reader["ranking"].ToString();
+                ranking = reader["ranking"].ToString();
             }
             reader.Close();
-            return strR5000;
+            return ranking;
         }
 
         private string TOP5000_DataBind(System.Data.OleDb.OleDbConnection conn)
         {
-            string strR5000 = "";
+            string topNum = "";
             if (conn.State == ConnectionState.Closed)
             {
                 conn.Open();
@@ -186,10 +186,10 @@ namespace TalraVik
             System.Data.OleDb.OleDbDataReader reader = Command.ExecuteReader();
             if (reader.Read() == true)
             {
-                strR5000 = reader["TOPNUM"].ToString();
+                topNum = reader["TOPNUM"].ToString();
             }
             reader.Close();
-            return strR5000;
+            return topNum;
         }
 
         private void Product_DataBind(System.Data.OleDb.OleDbConnection conn)
@@ -219,15 +219,15 @@ namespace TalraVik
             reader.Close();
 
             // start R5000
-            string strR5000 = RANKING_DataBind(conn);
+            string ranking = RANKING_DataBind(conn);
             string strTOP5000 = TOP5000_DataBind(conn);
-            if (strR5000.Trim() != "")
+            if (ranking.Trim() != "")
             {
                 // Ranks map to badges as 1–10 star4, 11–100 star3, 101–500 star2 and 501–2251
                 // star1. Because branches are tested in order, a rank of exactly 100 gets star3
                 // and exactly 500 gets star2. Zero, negative values and anything above 2251 fall
                 // to empty. int.Parse throws if the stored ranking is not an integer.
-                int intR = int.Parse(strR5000.Trim());
+                int intR = int.Parse(ranking.Trim());
 
                 if (intR >= 1 && intR <= 10)
                 {
@@ -762,8 +762,7 @@ namespace TalraVik
             }
 
             // UCode_lbl is bound to BAN and follows the current row of bindingSource1.
-            string myUCode = UCode_lbl.Text;
-            ((MainForm)this.MdiParent).exporterhistorylist.Add(myUCode);
+            ((MainForm)this.MdiParent).exporterhistorylist.Add(UCode_lbl.Text);
 
             System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(TalraVik.Properties.Settings.Default.dbConnectionString);
             conn.Open();

@@ -195,7 +195,7 @@ namespace TalraVik
                 }
                 else
                 {
-                    pictureBox1.Image = TalraVik.Properties.Resources.empty; ;
+                    pictureBox1.Image = TalraVik.Properties.Resources.empty;
                 }
                 
             }
@@ -650,7 +650,7 @@ namespace TalraVik
         private void btn_Save_Click(object sender, EventArgs e)
         {
             //--
-            String sql = "";
+            String text = "";
             //
             MainForm myMdiParent = ((MainForm)this.MdiParent);
             //
@@ -659,10 +659,10 @@ namespace TalraVik
             {
                 // The file holds unquoted codes joined by commas, for example "123,456", which
                 // btn_Open reads back.
-                sql = sql + tempList[i].ToString() + ",";
+                text = text + tempList[i].ToString() + ",";
             }
             // An empty history writes an empty file.
-            if (sql.Length > 0) sql = sql.Substring(0, sql.Length - 1);
+            if (text.Length > 0) text = text.Substring(0, text.Length - 1);
             //
             if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             String r_path = saveFileDialog1.FileName;
@@ -678,7 +678,7 @@ namespace TalraVik
                 //--
                 StreamWriter F = File.CreateText(r_path);
                 //
-                F.Write(sql);
+                F.Write(text);
                 //--
                 F.Close();
                 //--
@@ -698,20 +698,20 @@ namespace TalraVik
             {
                 //--
                 StreamReader F = File.OpenText(r_path);
-                String sSql = F.ReadToEnd();
+                String fileText = F.ReadToEnd();
                 F.Close();
                 // For example, "123,456" becomes ["123","456"]. An empty file gives one empty
                 // code, which matches no BAN.
-                String[] sOutSql = this.FormateStringToArray(sSql);
+                String[] codes = this.FormateStringToArray(fileText);
                 //
                 MainForm myMdiParent = ((MainForm)this.MdiParent);
                 ArrayList arList = myMdiParent.exporterhistorylist;
                 // The list is cleared in place, so MainForm's own exporterhistorylist instance
                 // receives the loaded codes.
                 arList.Clear();
-                for (int i = 0; i < sOutSql.Length; i++)
+                for (int i = 0; i < codes.Length; i++)
                 {
-                    myMdiParent.exporterhistorylist.Add(sOutSql[i].ToString());
+                    myMdiParent.exporterhistorylist.Add(codes[i]);
                 }
 
                 // Any exception is swallowed here. By then the history list has already been
@@ -769,9 +769,7 @@ namespace TalraVik
             //--
             String[] arReturn = null;
             //
-            char[] cs1 = "".ToCharArray();
-            //
-            cs1 = ",".ToCharArray();
+            char[] cs1 = ",".ToCharArray();
 
 
             for (int i = 0; i <= arlen; i++)
@@ -815,7 +813,7 @@ namespace TalraVik
         private void btn_SaveSelected_Click(object sender, EventArgs e)
         {
             //--
-            String sql = "";
+            String text = "";
             //
             ArrayList arList = new ArrayList();
             //
@@ -833,9 +831,9 @@ namespace TalraVik
             for (int i = 0; i < arList.Count; i++)
             {
                 // This uses the same comma format as btn_Save, so btn_Open can load either file.
-                sql = sql + arList[i].ToString() + ",";
+                text = text + arList[i].ToString() + ",";
             }
-            if (sql.Length > 0) sql = sql.Substring(0, sql.Length - 1);
+            if (text.Length > 0) text = text.Substring(0, text.Length - 1);
             //
             if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             String r_path = saveFileDialog1.FileName;
@@ -851,7 +849,7 @@ namespace TalraVik
                 //--
                 StreamWriter F = File.CreateText(r_path);
                 //
-                F.Write(sql);
+                F.Write(text);
                 //--
                 F.Close();
                 //--

@@ -74,13 +74,13 @@ namespace TalraVik
             da.Fill(dataSet, "HSCODE");
             DataTable tb = dataSet.Tables["HSCODE"];
             //新資料列
-            DataRow ds = tb.NewRow();
-            ds["Desc_Chi"] = "全部章節";
-            ds["Desc_Eng"] = "ALL Chapters";
-            ds["HscodeID"] = "ALL";
+            DataRow allRow = tb.NewRow();
+            allRow["Desc_Chi"] = "全部章節";
+            allRow["Desc_Eng"] = "ALL Chapters";
+            allRow["HscodeID"] = "ALL";
             // The ALL row must stay at index 0. Elsewhere, SelectedIndex != 0 is how the code
             // tells that a real chapter is chosen.
-            tb.Rows.InsertAt(ds, 0);
+            tb.Rows.InsertAt(allRow, 0);
             ddlist_Hscode.DataSource = tb;
             ddlist_Hscode.ValueMember = "HscodeID";
             // ChangeBindData later resets DisplayMember to the column for the current culture.
@@ -807,8 +807,7 @@ namespace TalraVik
 
             // This runs on every click, header included, so exporterhistorylist collects repeated
             // BANs. It records whatever UCode_lbl shows.
-            String i_bancode = this.UCode_lbl.Text;
-            ((MainForm)(this.MdiParent)).exporterhistorylist.Add(i_bancode);
+            ((MainForm)(this.MdiParent)).exporterhistorylist.Add(this.UCode_lbl.Text);
 
             OleDbConnection conn = new OleDbConnection(TalraVik.Properties.Settings.Default.dbConnectionString);
             conn.Open();

@@ -27,9 +27,9 @@ namespace TalraVik
             Exporter_DataBind(conn);
              // The form must be shown as an MDI child of MainForm. Both this cast and the later
              // ones depend on it.
-             string treeculture = ((TalraVik.MainForm)(MdiParent)).CurrentCulture;
-            ChangeUI(treeculture);
-            ChangeBindData(treeculture);   
+             string culture = ((TalraVik.MainForm)(MdiParent)).CurrentCulture;
+            ChangeUI(culture);
+            ChangeBindData(culture);   
             // Product_DataBind reads the BAN from UCode_lbl, so it has to run after ChangeBindData
             // has bound that label to the current row.
             Product_DataBind(conn);
@@ -403,13 +403,13 @@ namespace TalraVik
 
         private void EMAIL_link_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string refineText = ((LinkLabel)sender).Text.Trim();
-            if (!refineText.Equals(""))
+            string email = ((LinkLabel)sender).Text.Trim();
+            if (!email.Equals(""))
             {
                 // The mailto: prefix makes the shell open the default mail program rather than
                 // treat the address as a file.
-                refineText = "mailto:" + refineText;
-                System.Diagnostics.Process.Start(refineText);
+                email = "mailto:" + email;
+                System.Diagnostics.Process.Start(email);
 
             }
         }
@@ -681,7 +681,7 @@ namespace TalraVik
                 ((MainForm)(this.MdiParent)).exporterlist.Clear();
                 for (int i = 0; i < mystrarr.Length; i++)
                 {
-                    ((MainForm)(this.MdiParent)).exporterlist.Add(mystrarr[i].ToString());
+                    ((MainForm)(this.MdiParent)).exporterlist.Add(mystrarr[i]);
                 }
                     
                     // Any failure while requerying is ignored. By then exporterlist has already
@@ -786,11 +786,11 @@ namespace TalraVik
             foreach(DataGridViewRow  myRow in gv.Rows)
             {
                 DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)myRow.Cells[0];
-                DataGridViewTextBoxCell myE = (DataGridViewTextBoxCell)myRow.Cells[5];
+                DataGridViewTextBoxCell banCell = (DataGridViewTextBoxCell)myRow.Cells[5];
                 
                 if (Convert.ToBoolean(chk.FormattedValue) == true)
                 {
-                    exporterid.Add(myE.Value);   
+                    exporterid.Add(banCell.Value);   
                 }
             }
             for (int i = 0; i < exporterid.Count; i++)

@@ -128,8 +128,7 @@ namespace TalraVik
             {
                 // Mode B runs the caller's query exactly as given. It must return the columns the
                 // report expects under the table name "Exporter".
-                string sqlstr = this.ActionSql;
-                OleDbDataAdapter tmpadapter = new OleDbDataAdapter(sqlstr, conn);
+                OleDbDataAdapter tmpadapter = new OleDbDataAdapter(this.ActionSql, conn);
                 DataSet tmpdataset = new DataSet();
                 tmpadapter.Fill(tmpdataset, "Exporter");
 

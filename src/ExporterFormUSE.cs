@@ -308,7 +308,6 @@ namespace TalraVik
             // clear data banding舊的資料
             txt_ID.DataBindings.Clear();
             CNNAME_lbl.DataBindings.Clear();
-            CNNAME_lbl.DataBindings.Clear();
             ENNAME_lbl.DataBindings.Clear();
             Address_lbl.DataBindings.Clear();
             Code_lbl.DataBindings.Clear();
@@ -545,10 +544,10 @@ namespace TalraVik
                 // change: 0 is the checkbox Column1 and 5 is the hidden Column6 bound to ID, so
                 // the list gets IDs. Ticking nothing leaves the list empty, and the report window
                 // still opens.
-                DataGridViewTextBoxCell chicname = (DataGridViewTextBoxCell)dr.Cells[5];
+                DataGridViewTextBoxCell idCell = (DataGridViewTextBoxCell)dr.Cells[5];
                 if ((bool)dc.FormattedValue)
                 {
-                    ((MainForm)MdiParent).usefullist.Add(chicname.Value);
+                    ((MainForm)MdiParent).usefullist.Add(idCell.Value);
                 }
             }
             ExporterFormUSEREPORTER frm = new ExporterFormUSEREPORTER();
