@@ -39,8 +39,9 @@ namespace TalraVik {
                 // lists would cover the keyword box or button after the item they lie on; they are
                 // narrowed, with their places, to end before it.
                 ComboBox[] lists = strip.Parent.Controls.OfType<ComboBox>().Where(list => list.Bounds.IntersectsWith(strip.Bounds)).ToArray();
-                foreach (ToolStripItem item in strip.Items.Cast<ToolStripItem>().Skip(1).Take(1).Where(item => lists.Any(list => list.Right > strip.Left + item.Bounds.Left))) {
-                    float fit = (strip.Left + item.Bounds.Left - 1F) / lists.Max(list => list.Right);
+                ToolStripItem next = strip.Items.Count > 1 ? strip.Items[1] : null;
+                if (next != null && lists.Any(list => list.Right > strip.Left + next.Bounds.Left)) {
+                    float fit = (strip.Left + next.Bounds.Left - 1F) / lists.Max(list => list.Right);
                     foreach (ComboBox list in lists) {
                         list.Scale(new System.Drawing.SizeF(fit, 1F));
                     }
